@@ -1,0 +1,54 @@
+using System;
+using System.Threading;
+using Android.App;
+using Android.OS;
+using Alnotor.CompactForms;
+
+namespace Alnotor.Warehouse.Compact
+{
+	/// <summary>
+	/// The program's owner form: it shows the splash while the program starts on a thread of its
+	/// own, then closes it and shows itself.
+	/// </summary>
+	[Activity(Label = "@string/app_name", Theme = "@style/AppTheme")]
+	public class BaseForm : Android.Support.V7.App.AppCompatActivity
+	{
+		protected override void OnCreate(Bundle savedInstanceState)
+		{
+			base.OnCreate(savedInstanceState);
+			FormStack.OwnerForm = this;
+			StartActivity(typeof(Splash));
+			new Thread(Startup) { IsBackground = true, Name = "startup" }.Start();
+		}
+
+		void Startup()
+		{
+			// The splash this form started, not one that an earlier start left finishing.
+			var splash = Splash.WaitForInstance();
+			while (splash.IsFinishing)
+			{
+				Thread.Sleep(25);
+				splash = Splash.WaitForInstance();
+			}
+			try
+			{
+				Splash.SetMessage("Определение устройства...");
+				CommonDevice.Current = Devices.Create(this);
+			}
+			catch (Exception ex)
+			{
+				Log.Write("Ошибка запуска", ex);
+			}
+			RunOnUiThread(() =>
+			{
+				splash.Finish();
+				OnStarted();
+			});
+		}
+
+		/// <summary>Runs on the UI thread once the program has started and the splash is closed.</summary>
+		protected virtual void OnStarted()
+		{
+		}
+	}
+}
