@@ -34,6 +34,23 @@ namespace Alnotor.Warehouse.Compact
 			{
 				Splash.SetMessage("Определение устройства...");
 				CommonDevice.Current = Devices.Create(this);
+				var extensions = AddOns.Create();
+				foreach (var extension in extensions)
+					extension.Initialize();
+				AddOns.SubscribeExchangeHandlers();
+				Splash.SetMessage("Обмен данными...");
+				try
+				{
+					AdvDataExchanger.Exchange();
+				}
+				catch (Exception ex)
+				{
+					Log.Write("Ошибка обмена данными", ex);
+				}
+				foreach (var extension in extensions)
+					extension.OnBeforeInitBase();
+				foreach (var extension in extensions)
+					extension.OnInitBase();
 			}
 			catch (Exception ex)
 			{
