@@ -33,7 +33,7 @@ namespace Alnotor.Tests
 				string text = screens.ToString();
 				Assert.Contains("=== Splash ===", text);
 				Assert.Contains("TextView version: 1.0.0", text);
-				Assert.True(text.IndexOf("=== Splash ===") < text.IndexOf("=== MainActivity ==="));
+				Assert.True(text.IndexOf("=== Splash ===") < text.IndexOf("DrawerLayout drawer_layout"));
 				Assert.Empty(Host.Errors);
 			}
 			finally

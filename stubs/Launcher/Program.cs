@@ -58,10 +58,10 @@ static class Program
 
 	static int FindDrawerId() => Host.ResourceId("Id", "drawer_layout");
 
-	/// <summary>Input waits until the launched activity is in front and the UI has gone quiet.</summary>
+	/// <summary>Input waits until the launched activity is in front showing its views and the UI has gone quiet.</summary>
 	static void WaitStarted(Type launched)
 	{
-		Host.WaitFor(() => launched == null || Host.Foreground?.GetType() == launched, 120000);
+		Host.WaitFor(() => launched == null || Host.Foreground?.GetType() == launched && Host.Foreground.Window.Content != null, 120000);
 		Host.WaitIdle(500);
 	}
 }

@@ -28,6 +28,7 @@ namespace AndroidHost
 		static BlockingCollection<Action> queue;
 		static Thread ui;
 		static volatile bool dirty, busy;
+		static Activity printed;
 		static readonly List<Activity> stack = new List<Activity>();
 
 		public static Assembly App { get; private set; }
@@ -86,9 +87,12 @@ namespace AndroidHost
 					Console.Error.WriteLine("host: " + e);
 				}
 				busy = false;
-				if (dirty && q.Count == 0 && Screen != null)
+				// The screen is printed when the UI goes quiet, and at once when another activity
+				// comes to the front, so a short-lived one is shown too.
+				if (dirty && (q.Count == 0 || Foreground != printed) && Screen != null)
 				{
 					dirty = false;
+					printed = Foreground;
 					Screen.Write(Describe());
 					Screen.Flush();
 				}

@@ -40,9 +40,9 @@ namespace Servers
 			catch (Exception e)
 			{
 				Console.Error.WriteLine("servers: " + e);
-				ctx.Response.StatusCode = 500;
+				try { ctx.Response.StatusCode = 500; } catch (InvalidOperationException) { }
 			}
-			ctx.Response.Close();
+			try { ctx.Response.Close(); } catch (Exception e) { Console.Error.WriteLine("servers: " + e.Message); }
 		}
 
 		static void Main(string[] args)
