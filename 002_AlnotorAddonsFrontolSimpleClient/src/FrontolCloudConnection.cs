@@ -10,6 +10,8 @@ using Alnotor.Addons.FrontolSimpleClient.Model.Configuration;
 using Alnotor.Warehouse;
 using System.Linq;
 using System.Text;
+using Log = Alnotor.Warehouse.Compact.Log;
+using Document = Alnotor.Addons.FrontolSimpleClient.Model.Document;
 
 namespace Alnotor.Addons.FrontolSimpleClient
 {
@@ -298,6 +300,9 @@ namespace Alnotor.Addons.FrontolSimpleClient
                     stream.Write(data, 0, data.Length);
                 }
             }
+            // Mono sends no Content-Length for a PUT without a body, and servers may refuse that.
+            else if (method == "PUT")
+                webRequest.ContentLength = 0;
 
             try
             {
@@ -328,6 +333,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
                     {
                         // The retry passes no login or password, so it relies on the Bearer token
                         // that CheckAuth has just stored in _currentToken.
+                        // The rejected token is dropped so that CheckAuth gets a new one.
+                        _currentToken = null;
                         if (CheckAuth(timeout))
                             return Invoke<T>(uri, gzip, false, method, data, timeout);
                     }
@@ -595,6 +602,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
                 }
                 return config;
             }
+            // The value is read past, so that an object does not leave the reader inside it.
+            reader.Skip();
             return null;
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Alnotor.Addons.FrontolSimpleClient;
 
 namespace Alnotor.Warehouse.Compact
 {
@@ -7,7 +8,7 @@ namespace Alnotor.Warehouse.Compact
 	{
 		public static List<IEnvironmentExtension> Create()
 		{
-			return new List<IEnvironmentExtension>();
+			return new List<IEnvironmentExtension> { new FrontolSimpleExtension() };
 		}
 
 		static bool subscribed;

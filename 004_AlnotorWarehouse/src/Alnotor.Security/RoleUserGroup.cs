@@ -1,0 +1,8 @@
+namespace Alnotor.Security
+{
+	/// <summary>The role of a user group.</summary>
+	public enum RoleUserGroup
+	{
+		User
+	}
+}
