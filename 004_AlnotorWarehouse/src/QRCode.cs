@@ -275,21 +275,12 @@ namespace Alnotor.Warehouse
 
         private static int GetBlocksCount(int nDataLength, int nBlockLength)
         {
-            // Block count is computed twice because headers take space: 4 characters for the first
-            // nine blocks ("1/9." style), 6 beyond that. E.g. data 100, block 30 gives 4 blocks,
-            // 116 characters, still 4 blocks.
+            // Blocks are added until, less their headers ("1/9." takes 4 characters, "1/12." 5,
+            // "10/12." 6), they hold all the data.
             int nBlocks = _GetBlocksCount(nDataLength, nBlockLength);
-            int nSize;
-            if (nBlocks <= 9)
-                nSize = nBlocks * 4 + nDataLength;
-            else
-            {
-                int n = nBlocks - 9;
-                // The 6-character estimate assumes the total stays under 100 blocks; above 99,
-                // headers grow longer.
-                nSize = 9 * 4 + n * 6 + nDataLength;
-            }
-            return _GetBlocksCount(nSize, nBlockLength);
+            while (nBlocks * nBlockLength - Enumerable.Range(1, nBlocks).Sum(i => string.Format(FORMAT_HEADER, i, nBlocks).Length) < nDataLength)
+                nBlocks++;
+            return nBlocks;
         }//GetBlocksCount
 
         private static int _GetBlocksCount(int nDataLength, int nBlockLength)

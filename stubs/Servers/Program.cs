@@ -1,6 +1,8 @@
 // Stand-in for the servers the app talks to: the warehouse server (paths under /warehouse/,
 // WarehouseServer.cs) and the Frontol Simple cloud (every other path, FrontolCloud.cs), in one
-// small HTTP program on 127.0.0.1. Start: mono Servers.exe [PORT] (default 8085).
+// small HTTP program on 127.0.0.1, with the network devices of the customisation (the cargo
+// measurer at /measurer and the camera at /camera, Cysano.cs). Start: mono Servers.exe [PORT]
+// (default 8085).
 using System;
 using System.Net;
 using System.Threading;
@@ -33,7 +35,7 @@ namespace Servers
 		{
 			try
 			{
-				bool handled = ctx.Request.Url.AbsolutePath.StartsWith("/warehouse/") ? WarehouseServer.Handle(ctx) : FrontolCloud.Handle(ctx);
+				bool handled = ctx.Request.Url.AbsolutePath.StartsWith("/warehouse/") ? WarehouseServer.Handle(ctx) : Cysano.Handle(ctx) || FrontolCloud.Handle(ctx);
 				if (!handled)
 					ctx.Response.StatusCode = 404;
 			}

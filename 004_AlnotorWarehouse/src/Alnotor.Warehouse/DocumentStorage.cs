@@ -56,16 +56,30 @@ namespace Alnotor.Warehouse
 			return doc;
 		}
 
-		static XElement Save(System.Collections.Generic.KeyValuePair<string, object> field) =>
+		/// <summary>A field as XML: its name, type and value; a table (Rows) as a Row of fields per row.</summary>
+		internal static XElement Save(System.Collections.Generic.KeyValuePair<string, object> field) =>
 			new XElement("Field", new XAttribute("Name", field.Key),
-				field.Value == null ? null : new XAttribute("Type", Type.GetTypeCode(field.Value.GetType()).ToString()),
-				field.Value == null ? null : Convert.ToString(field.Value is DateTime d ? d.ToString("o") : field.Value, CultureInfo.InvariantCulture));
+				field.Value == null ? null : new XAttribute("Type", field.Value is RowCollection ? "Rows" : Type.GetTypeCode(field.Value.GetType()).ToString()),
+				field.Value is RowCollection rows ? rows.Select(r => new XElement("Row", r.Fields.Select(Save)))
+				: field.Value == null ? null : Convert.ToString(field.Value is DateTime d ? d.ToString("o") : field.Value, CultureInfo.InvariantCulture));
 
-		static object Load(XElement field)
+		internal static object Load(XElement field)
 		{
 			string type = (string)field.Attribute("Type");
 			if (type == null)
 				return null;
+			if (type == "Rows")
+			{
+				var rows = new RowCollection();
+				foreach (var r in field.Elements())
+				{
+					var row = new Row();
+					foreach (var f in r.Elements())
+						row[(string)f.Attribute("Name")] = Load(f);
+					rows.Add(row);
+				}
+				return rows;
+			}
 			var code = (TypeCode)Enum.Parse(typeof(TypeCode), type);
 			return code == TypeCode.DateTime ? DateTime.Parse(field.Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
 				: code == TypeCode.Object ? field.Value : Convert.ChangeType(field.Value, code, CultureInfo.InvariantCulture);

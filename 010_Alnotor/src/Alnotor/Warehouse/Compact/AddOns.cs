@@ -18,6 +18,8 @@ namespace Alnotor.Warehouse.Compact
 			if (subscribed)
 				return;
 			subscribed = true;
+			AdvDataExchanger.OnExchangeRequest += QRCode.AdvDataExchanger_OnExchangeRequest;
+			AdvDataExchanger.OnExchangeResponse += QRCode.AdvDataExchanger_OnExchangeResponse;
 		}
 	}
 }
