@@ -160,7 +160,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void F5_ExtensionSwapsInItsStorageForTheStartUpExchangeAndRestoresIt()
 		{
-			Install(login: "");
+			Install(password: "");
 			var before = MainApp.DataStorageService;
 			(IDataStorageService service, bool skip) during = default;
 			EventHandler<AdvDataExchanger.OnExchangeRequestArgs> watch = (s, e) => during = (MainApp.DataStorageService, MainApp.SkipMainServerRequests);
