@@ -278,7 +278,8 @@ namespace Alnotor.Warehouse
             // Blocks are added until, less their headers ("1/9." takes 4 characters, "1/12." 5,
             // "10/12." 6), they hold all the data.
             int nBlocks = _GetBlocksCount(nDataLength, nBlockLength);
-            while (nBlocks * nBlockLength - Enumerable.Range(1, nBlocks).Sum(i => string.Format(FORMAT_HEADER, i, nBlocks).Length) < nDataLength)
+            while (nBlocks * nBlockLength - Enumerable.Range(1, nBlocks).Sum(i => string.Format(FORMAT_HEADER, i, nBlocks).Length) < nDataLength
+                && nBlockLength > string.Format(FORMAT_HEADER, nBlocks, nBlocks).Length)
                 nBlocks++;
             return nBlocks;
         }//GetBlocksCount
