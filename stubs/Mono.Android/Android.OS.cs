@@ -65,6 +65,8 @@ namespace Android.App
 		public ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
 		public bool IsFinishing { get; private set; }
 		public string Title { get; set; }
+		/// <summary>The dialogs open over this activity, the last one on top.</summary>
+		public List<AlertDialog> Dialogs { get; } = new List<AlertDialog>();
 
 		protected virtual void OnCreate(Bundle savedInstanceState) { }
 		protected virtual void OnStart() { }

@@ -28,6 +28,7 @@ namespace AndroidHost
 		static BlockingCollection<Action> queue;
 		static Thread ui;
 		static volatile bool dirty, busy;
+		static Activity printed;
 		static readonly List<Activity> stack = new List<Activity>();
 
 		public static Assembly App { get; private set; }
@@ -87,11 +88,7 @@ namespace AndroidHost
 				}
 				busy = false;
 				if (dirty && q.Count == 0 && Screen != null)
-				{
-					dirty = false;
-					Screen.Write(Describe());
-					Screen.Flush();
-				}
+					Print();
 			}
 		}
 
@@ -142,6 +139,14 @@ namespace AndroidHost
 
 		public static void Invalidate() { dirty = true; }
 
+		static void Print()
+		{
+			dirty = false;
+			printed = Foreground;
+			Screen.Write(Describe());
+			Screen.Flush();
+		}
+
 		/// <summary>Starts the activity the manifest attributes mark MainLauncher.</summary>
 		public static Type Launch()
 		{
@@ -166,6 +171,9 @@ namespace AndroidHost
 
 		static void Remove(Activity activity)
 		{
+			// One that leaves the front before the UI was ever quiet (the splash) is printed as it was.
+			if (Screen != null && activity == Foreground && activity != printed)
+				Print();
 			bool removed;
 			lock (stack) removed = stack.Remove(activity);
 			if (removed)
@@ -183,10 +191,20 @@ namespace AndroidHost
 					Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(Application.Context, intent));
 		}
 
-		/// <summary>A key press (down, or up after a hold of repeatCount repeats) to the foreground activity.</summary>
+		/// <summary>A key press (down, or up after a hold of repeatCount repeats) to the foreground activity, or to its open dialog.</summary>
 		public static void Key(int keyCode, KeyEventActions action, int repeatCount = 0)
 		{
-			Post(() => Foreground?.DispatchKeyEvent(new KeyEvent(action, (Keycode)keyCode, repeatCount)));
+			Post(() =>
+			{
+				var top = Foreground;
+				if (top?.Dialogs.Count > 0)
+				{
+					if (keyCode == (int)Keycode.Back && action == KeyEventActions.Down)
+						top.Dialogs[top.Dialogs.Count - 1].Dismiss();
+					return;
+				}
+				top?.DispatchKeyEvent(new KeyEvent(action, (Keycode)keyCode, repeatCount));
+			});
 		}
 
 		/// <summary>A tap on a drawer item of the foreground activity.</summary>
@@ -219,6 +237,8 @@ namespace AndroidHost
 			var top = Foreground;
 			sb.Append("=== ").Append(top?.GetType().Name ?? "(no activity)").AppendLine(" ===");
 			top?.Window.Content?.Print(sb, 0);
+			foreach (var dialog in top?.Dialogs.ToArray() ?? new AlertDialog[0])
+				sb.Append("[dialog] ").Append(dialog.Title).Append(dialog.Title != null ? ": " : "").AppendLine(dialog.Message);
 			return sb.ToString();
 		}
 

@@ -59,8 +59,15 @@ namespace Alnotor.Warehouse.Compact
 			RunOnUiThread(() =>
 			{
 				splash.Finish();
+				CommonDevice.Current?.Scanner?.TurnOn();
 				OnStarted();
 			});
+		}
+
+		/// <summary>Every key also goes to the platform's global key events, where the scanner hears it.</summary>
+		public override bool DispatchKeyEvent(Android.Views.KeyEvent e)
+		{
+			return FormStack.RaiseGlobalKey(this, e) || base.DispatchKeyEvent(e);
 		}
 
 		/// <summary>Runs on the UI thread once the program has started and the splash is closed.</summary>

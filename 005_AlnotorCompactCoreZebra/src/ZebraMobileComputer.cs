@@ -1,0 +1,15 @@
+using Android.Content;
+
+namespace Alnotor.Compact.Core.Zebra
+{
+	/// <summary>The shared base of the Zebra mobile computers; models add their keyboards.</summary>
+	public class ZebraMobileComputer : Warehouse.Compact.MobileComputer
+	{
+		protected Context context;
+
+		public ZebraMobileComputer(Context context_)
+		{
+			context = context_;
+		}
+	}
+}
