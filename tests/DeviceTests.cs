@@ -3,15 +3,23 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Android.App;
+using Android.Content;
 using Android.Content.PM;
+using Android.Preferences;
 using Android.Views;
+using Alnotor.Barcoding;
 using Alnotor.Compact.Core.Aisino;
 using Alnotor.Compact.Core.Atol;
 using Alnotor.Compact.Core.CashRegister.Aisino;
+using Alnotor.Compact.Core.Dorvator.ScannerImpl;
 using Alnotor.Compact.Core.Hytera;
 using Alnotor.Compact.Core.Zebra;
 using Alnotor.Warehouse.Compact;
+using Alnotor.Warehouse.Compact.Preferences;
 using AndroidHost;
+using Com.Dorvivex.Deviceapi;
+using Com.Zebra.Adc.Decoder;
 using Xunit;
 
 namespace Alnotor.Tests
@@ -19,7 +27,7 @@ namespace Alnotor.Tests
 	/// <summary>The device plug-ins as the app's device table picks them from Build.</summary>
 	public class DeviceTests : IDisposable
 	{
-		static readonly string[] Inputs = { "ANDROID_MANUFACTURER", "ANDROID_MODEL", "CAMERA_PICTURE", "SCANNER_BARCODE", "EMDK_INSTALLED" };
+		static readonly string[] Inputs = { "ANDROID_MANUFACTURER", "ANDROID_MODEL", "CAMERA_PICTURE", "SCANNER_BARCODE", "SCANNER_SYMBOLOGY", "EMDK_INSTALLED" };
 		readonly string[] saved = Inputs.Select(Environment.GetEnvironmentVariable).ToArray();
 
 		public void Dispose()
@@ -168,6 +176,101 @@ namespace Alnotor.Tests
 			var mc33 = Assert.IsType<MC33MobileComputer>(Start("Zebra Technologies", "MC33"));
 			Assert.IsAssignableFrom<ZebraMobileComputer>(mc33);
 			Assert.True(mc33.HasKeyboard && mc33.HasArrows && mc33.HasNumericKeyboard);
+		}
+
+		[Fact]
+		public void D6_Dorvator2DReadsOnKeys139And280OncePerTurnOnAndFormatsGs1()
+		{
+			var device = Start("Dorvator", DorvatorMobileComputer.Model2D);
+			Assert.IsType<DorvatorMobileComputer>(device);
+			var scanner = device.Scanner;
+			Assert.Equal("Barcode2DSoftImpl", scanner.GetType().Name);
+			var heard = Heard(device);
+			var reads = new[]
+			{
+				(139, "15", "0104600000000001\u001D10ABC123", "(01)04600000000001(10)ABC123"),
+				(280, "48", "01046000000000011725123110LOT1", "(01)04600000000001(17)251231(10)LOT1"),
+				(139, "50", "3103000250\u001D21SN7", "(3103)000250(21)SN7"),
+				(139, "15", "ABC", "ABC"),
+				(139, "0", "0104600000000001", "0104600000000001"),
+			};
+			foreach (var (key, symbology, barcode, _) in reads)
+			{
+				Environment.SetEnvironmentVariable("SCANNER_SYMBOLOGY", symbology);
+				Environment.SetEnvironmentVariable("SCANNER_BARCODE", barcode);
+				Press(66);
+				Press(key);
+				Assert.False(scanner.IsTurnedOn);
+				Press(key);
+				scanner.TurnOn();
+			}
+			Assert.Equal(reads.Select(r => r.Item4), heard);
+		}
+
+		[Fact]
+		public void D6_Dorvator2DKeepsFirstRunDefaultsSymbologiesAndItsDecoder()
+		{
+			var decoder = Barcode2DWithSoft.Instance;
+			decoder.SetDefaultParameters();
+			var scanner = Start("Dorvator", DorvatorMobileComputer.Model2D).Scanner;
+			Assert.Equal(2, decoder.GetNumParameter(Zebra2DLowLevelConst.DECODE_SUPLEMENTALS_25));
+			Assert.Equal(1, decoder.GetNumParameter(Zebra2DLowLevelConst.GS1DATABAR_EXPANDED_ENABLED));
+			Assert.Equal("false", PreferenceManager.GetDefaultSharedPreferences(Application.Context).GetString("firstrun", null));
+
+			Assert.True(scanner.DisconnectFromDecoder());
+			Assert.False(decoder.IsPowerOn);
+			decoder.SetParameter(Zebra2DLowLevelConst.DECODE_SUPLEMENTALS_25, 0);
+			Assert.True(scanner.ConnectToDecoder());
+			Assert.True(decoder.IsPowerOn);
+			Assert.Equal(0, decoder.GetNumParameter(Zebra2DLowLevelConst.DECODE_SUPLEMENTALS_25));
+
+			(int, int) Ean13AndCode128() => (decoder.GetNumParameter(Zebra2DLowLevelConst.EAN13_ENABLE), decoder.GetNumParameter(Zebra2DLowLevelConst.CODE128_ENABLE));
+			scanner.EnableBarcodeType(BarcodeType.EAN13, true);
+			scanner.RestoreSymbologySettings();
+			Assert.Equal((1, 0), Ean13AndCode128());
+			scanner.BackupSymbologySettings();
+			scanner.EnableBarcodeType(BarcodeType.CODE128, false);
+			scanner.DisableBarcodeType(BarcodeType.EAN13);
+			Assert.Equal((0, 1), Ean13AndCode128());
+			scanner.RestoreSymbologySettings();
+			Assert.Equal((1, 0), Ean13AndCode128());
+			scanner.EnableDefaultBarcodeTypes();
+			Assert.Equal((1, 1), Ean13AndCode128());
+			Assert.Equal(2, decoder.GetNumParameter(Zebra2DLowLevelConst.DECODE_SUPLEMENTALS_25));
+
+			Host.StartActivity(new Intent(Application.Context, typeof(AppPreferencesActivity)));
+			Assert.True(Host.WaitFor(() => AppPreferencesActivity.TheActivity != null));
+			scanner.ShowSettings();
+			Host.WaitIdle();
+			Assert.Equal("Настройки сканера", TestApp.On(() => Assert.Single(AppPreferencesActivity.TheActivity.Dialogs).Title));
+		}
+
+		[Fact]
+		public void D7_Dorvator1DPollsWhileKey139IsHeldUntilABarcodeThenTurnsOff()
+		{
+			var scanner = Start("Dorvator", "C60").Scanner;
+			Assert.Equal("BarcodeBaseImpl", scanner.GetType().Name);
+			var heard = Heard(CommonDevice.Current);
+			Host.Key(139, KeyEventActions.Down);
+			Host.Key(139, KeyEventActions.Up, 2);
+			Host.WaitIdle();
+			Environment.SetEnvironmentVariable("SCANNER_BARCODE", "4600000000008");
+			Thread.Sleep(300);
+			Assert.Empty(heard);
+
+			Environment.SetEnvironmentVariable("SCANNER_BARCODE", null);
+			Host.Key(139, KeyEventActions.Down);
+			Host.Key(139, KeyEventActions.Down, 1);
+			Host.WaitIdle();
+			Thread.Sleep(300);
+			Environment.SetEnvironmentVariable("SCANNER_BARCODE", "4600000000008");
+			Assert.True(Arrives(heard));
+			Thread.Sleep(300);
+			Host.Key(139, KeyEventActions.Up, 1);
+			Host.WaitIdle();
+			Assert.Equal(new[] { "4600000000008" }, heard);
+			Assert.False(scanner.IsTurnedOn);
+			Assert.False(Barcode1D.Instance.IsPowerOn);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using Android.Views;
+using Alnotor.Barcoding;
 using Alnotor.CompactForms;
 
 namespace Alnotor.Warehouse.Compact
@@ -36,6 +37,49 @@ namespace Alnotor.Warehouse.Compact
 
 		/// <summary>Whether forms show a button that starts a scan.</summary>
 		public virtual bool ShowScanButton => false;
+
+		/// <summary>Connects to the scanner's decoder; true when it is connected. The base scanner has none.</summary>
+		public virtual bool ConnectToDecoder() => true;
+
+		/// <summary>Lets the decoder go; true when it is let go.</summary>
+		public virtual bool DisconnectFromDecoder() => true;
+
+		/// <summary>Shows the scanner's settings; the base scanner has none.</summary>
+		public virtual void ShowSettings()
+		{
+		}
+
+		/// <summary>Keeps which symbologies are on, for RestoreSymbologySettings.</summary>
+		public virtual void BackupSymbologySettings()
+		{
+		}
+
+		public virtual void RestoreSymbologySettings()
+		{
+		}
+
+		/// <summary>Turns a symbology on, with enableOnlyThis every other one off.</summary>
+		public virtual void EnableBarcodeType(BarcodeType type, bool enableOnlyThis)
+		{
+		}
+
+		public virtual void DisableBarcodeType(BarcodeType type)
+		{
+		}
+
+		/// <summary>Turns on the symbologies the scanner reads by default, and only them.</summary>
+		public virtual void EnableDefaultBarcodeTypes()
+		{
+		}
+
+		/// <summary>Starts the scanner's module where it runs apart from the program.</summary>
+		public virtual void StartScannerModule()
+		{
+		}
+
+		public virtual void StopScannerModule()
+		{
+		}
 
 		protected void OnScan(string barcode)
 		{

@@ -2,6 +2,7 @@ using Android.Content;
 using Android.OS;
 using Alnotor.Compact.Core.Aisino;
 using Alnotor.Compact.Core.Atol;
+using Alnotor.Compact.Core.Dorvator.ScannerImpl;
 using Alnotor.Compact.Core.Hytera;
 using Alnotor.Compact.Core.Zebra;
 
@@ -31,6 +32,8 @@ namespace Alnotor.Warehouse.Compact
 					return new MC32N0MobileComputer(context);
 				case "Zebra Technologies" when Build.MODEL == "MC33":
 					return new MC33MobileComputer(context);
+				case "Dorvator":
+					return new DorvatorMobileComputer(context);
 				default:
 					return new MobileComputer(context);
 			}
