@@ -121,7 +121,11 @@ namespace Alnotor.Tests
 		[Fact]
 		public void D3_AisinoA90HasOneBuiltInCashRegisterAndViewAndOnlyThePayMobPinpad()
 		{
+			Environment.SetEnvironmentVariable("CAMERA_PICTURE", Picture("A90-SCAN"));
 			var aisino = Assert.IsType<AisinoMobileComputer>(Start("Aisino", "A90"));
+			var heard = Heard(aisino);
+			Host.Click("scan_button");
+			Assert.True(Arrives(heard));
 			var register = aisino.CreateBuiltInCashRegister();
 			Assert.IsType<AisinoCashRegister>(register);
 			Assert.Same(register, aisino.CreateBuiltInCashRegister());

@@ -18,6 +18,7 @@ public partial class Resource
 		public const int nav_view = 2131230723;
 		public const int NavigationFormHeader = 2131230724;
 		public const int version = 2131230725;
+		public const int scan_button = 2131230726;
 	}
 
 	public partial class Layout
@@ -30,5 +31,6 @@ public partial class Resource
 	public partial class String
 	{
 		public const int app_name = 2131034112;
+		public const int scan = 2131034113;
 	}
 }

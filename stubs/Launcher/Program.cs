@@ -6,6 +6,7 @@
 //   back           the back key
 //   drawer         swipe the drawer open
 //   tap N          tap drawer item N
+//   click NAME     tap the view with id NAME
 //   boot           send the boot broadcast
 //   wait MS        wait
 using System;
@@ -42,6 +43,7 @@ static class Program
 				case "back": Host.Key((int)Keycode.Back, KeyEventActions.Down); break;
 				case "drawer": Host.Post(() => Host.Foreground?.FindViewById<DrawerLayout>(FindDrawerId())?.OpenDrawer(GravityFlags.Start)); break;
 				case "tap": Host.Tap(int.Parse(p[1])); break;
+				case "click": Host.Click(p[1]); break;
 				case "boot": Host.SendBroadcast(new Intent(Intent.ActionBootCompleted)); break;
 				case "wait": Thread.Sleep(int.Parse(p[1])); break;
 				default:

@@ -63,6 +63,8 @@ namespace Android.Views
 		public ViewStates Visibility { get => visibility; set { visibility = value; Host.Invalidate(); } }
 
 		public void StartAnimation(Animation animation) { Animation = animation; }
+		public event EventHandler Click;
+		public bool PerformClick() { Click?.Invoke(this, EventArgs.Empty); return Click != null; }
 		public void SetBackgroundColor(Color color) { BackgroundColor = color; Host.Invalidate(); }
 
 		public virtual View FindViewById(int id) => Id == id ? this : null;

@@ -207,6 +207,18 @@ namespace AndroidHost
 			});
 		}
 
+		/// <summary>A tap on the foreground activity's view with this id name.</summary>
+		public static void Click(string idName)
+		{
+			Post(() =>
+			{
+				if (Foreground?.FindViewById(ResourceId("Id", idName)) is View view && view.Visibility == ViewStates.Visible)
+					view.PerformClick();
+				else
+					Console.Error.WriteLine("host: no view " + idName);
+			});
+		}
+
 		/// <summary>A tap on a drawer item of the foreground activity.</summary>
 		public static void Tap(int itemId)
 		{

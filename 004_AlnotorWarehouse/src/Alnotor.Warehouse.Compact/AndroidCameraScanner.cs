@@ -41,6 +41,13 @@ namespace Alnotor.Warehouse.Compact
 			}
 		}
 
+		/// <summary>The scan button: a read starts when the scanner is on.</summary>
+		public void StartScan()
+		{
+			if (IsTurnedOn)
+				StartPreview();
+		}
+
 		void StartPreview()
 		{
 			lock (sync)
