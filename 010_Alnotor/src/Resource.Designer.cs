@@ -1,6 +1,6 @@
 // The app's resource ids, in the form the Android build generates them from Resources/.
 // It stands in the global namespace, so Splash (Alnotor.Warehouse.Compact) and
-// NavigationMenuManager (MobileSMARTS) both resolve it.
+// NavigationMenuManager (in a namespace of its own) both resolve it.
 #pragma warning disable 1591
 
 public partial class Resource
