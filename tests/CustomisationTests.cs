@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using Alnotor.Compact.Core.CYSANO;
@@ -26,14 +24,9 @@ namespace Alnotor.Tests
 
 		static string StartServers()
 		{
-			var free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-			Servers.Program.Start(port);
 			System.Environment.SetEnvironmentVariable("MEASURER_PASSWORD", "secret");
 			System.Environment.SetEnvironmentVariable("CARGO", "120x80x150 245.5");
-			return "http://127.0.0.1:" + port;
+			return TestApp.ServersAddress;
 		}
 
 		/// <summary>Installs the app with its warehouse server setting pointing at the stand-in.</summary>
@@ -145,8 +138,7 @@ namespace Alnotor.Tests
 			Install();
 			if (Directory.Exists(Templates))
 				Directory.Delete(Templates, true);
-			Host.Launch();
-			Assert.True(Host.WaitFor(() => Host.Foreground is MainActivity m && m.Window.Content != null), "the main form did not show");
+			TestApp.Start();
 			string[] names = { "ГРУЗ", "ПРЕДОФ", "ГРУЗПЕЧАТЬ" };
 			Assert.All(names, n => Assert.Equal(File.ReadAllBytes(Path.Combine(Served, n + ".xml")), File.ReadAllBytes(Path.Combine(Templates, n + ".xml"))));
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using Alnotor.Addons.FrontolSimpleClient;
 using Alnotor.Addons.FrontolSimpleClient.Model;
@@ -21,9 +20,7 @@ namespace Alnotor.Tests
 {
 	public class FrontolTests
 	{
-		static readonly int Port = FreePort();
-		static readonly HttpListener CloudServer = Servers.Program.Start(Port);
-		static string Url => $"http://127.0.0.1:{Port}/";
+		static string Url => TestApp.ServersAddress + "/";
 		const string Login = "shop", Password = "secret";
 
 		const string Config = @"{""P1"": [{""meta"": ""Profile""},
@@ -37,15 +34,6 @@ namespace Alnotor.Tests
 			{""meta"": ""Barcode"", ""product"": ""102"", ""mask"": ""2400000000000""},
 			{""meta"": ""Partner"", ""code"": ""S1"", ""name"": ""Молочник"", ""tin"": ""7702\t""}]}";
 
-		static int FreePort()
-		{
-			var l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
 		/// <summary>The cloud stand-in's input: the login, the password, these profiles and two devices waiting.</summary>
 		static void Cloud(string profiles = Config)
 		{
@@ -53,7 +41,6 @@ namespace Alnotor.Tests
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			File.WriteAllText(file, $@"{{""login"": ""{Login}"", ""password"": ""{Password}"", ""profiles"": {profiles}, ""devices"": [{{""code"": ""POS-1""}}, {{""code"": ""POS-2""}}]}}");
 			System.Environment.SetEnvironmentVariable("FRONTOL_CLOUD", file);
-			Assert.NotNull(CloudServer);
 		}
 
 		/// <summary>Installs the app with the Frontol global variables and an environment, as a fresh start finds them.</summary>
@@ -66,12 +53,6 @@ namespace Alnotor.Tests
 				<Warehouse Id=""1""/><Warehouse Id=""2""/><Table Name=""Поставщик"" IsSQLTable=""{sqlPartners}""/></Environment>");
 			Authorization.Update();
 			return data;
-		}
-
-		static void Launch()
-		{
-			Host.Launch();
-			Assert.True(Host.WaitFor(() => Host.Foreground is MainActivity m && m.Window.Content != null), "the main form did not show");
 		}
 
 		static FrontolCloudConnection Connect(string url = null) => new FrontolCloudConnection { Url = url ?? Url };
@@ -165,7 +146,7 @@ namespace Alnotor.Tests
 			(IDataStorageService service, bool skip) during = default;
 			EventHandler<AdvDataExchanger.OnExchangeRequestArgs> watch = (s, e) => during = (MainApp.DataStorageService, MainApp.SkipMainServerRequests);
 			AdvDataExchanger.OnExchangeRequest += watch;
-			try { Launch(); }
+			try { TestApp.Start(); }
 			finally { AdvDataExchanger.OnExchangeRequest -= watch; }
 			Assert.Same(before, Assert.IsType<FrontolSimpleDataStorage>(during.service).Default);
 			Assert.True(during.skip);
@@ -178,7 +159,7 @@ namespace Alnotor.Tests
 		{
 			Cloud();
 			string data = Install();
-			Launch();
+			TestApp.Start();
 			Authorization.Update();
 			var user = Authorization.Users.Single();
 			string Md5(string s) => string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
@@ -203,7 +184,7 @@ namespace Alnotor.Tests
 			Install();
 			PersistFinished("d1");
 			PersistFinished("d2", finished: false);
-			Launch();
+			TestApp.Start();
 			var c = Connect();
 			c.Auth(Login, Password);
 			var sent = c.GetDocuments("P1", c.GetNewDocuments("P1")).Single();
@@ -218,7 +199,7 @@ namespace Alnotor.Tests
 			Cloud();
 			string data = Install(login: "");
 			PersistFinished("d1");
-			Launch();
+			TestApp.Start();
 			Assert.False(File.Exists(Path.Combine(data, "Products.xml")));
 			var c = Connect();
 			Assert.False(c.CheckConnection(0));
@@ -254,7 +235,7 @@ namespace Alnotor.Tests
 			Assert.Null(e.Info);
 			Assert.IsType<WebException>(e.InnerException);
 			Assert.Equal(new FrontolSimpleException(null, null).Message, e.Message);
-			Assert.Throws<WebException>(() => Connect($"http://127.0.0.1:{FreePort()}/").Auth(Login, Password));
+			Assert.Throws<WebException>(() => Connect($"http://127.0.0.1:{TestApp.FreePort()}/").Auth(Login, Password));
 		}
 
 		[Fact]

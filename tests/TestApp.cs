@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Android.App;
 using AndroidHost;
 using MobileSMARTS;
@@ -20,13 +22,38 @@ namespace Alnotor.Tests
 			return data;
 		}
 
-		/// <summary>Starts the app from its launcher activity and waits for the main form.</summary>
+		/// <summary>Installs the app, starts it from its launcher activity and waits for the main form.</summary>
 		public static MainActivity Launch()
 		{
 			Install();
+			return Start();
+		}
+
+		/// <summary>Starts the installed app from its launcher activity and waits for the main form.</summary>
+		public static MainActivity Start()
+		{
 			Host.Launch();
 			Assert.True(Host.WaitFor(() => Host.Foreground is MainActivity m && m.Window.Content != null), "the main form did not show");
 			return (MainActivity)Host.Foreground;
+		}
+
+		static readonly Lazy<string> servers = new Lazy<string>(() =>
+		{
+			int port = FreePort();
+			Servers.Program.Start(port);
+			return "http://127.0.0.1:" + port;
+		});
+
+		/// <summary>The servers' stand-in, started once for all tests.</summary>
+		public static string ServersAddress => servers.Value;
+
+		public static int FreePort()
+		{
+			var l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
 		}
 
 		public static T On<T>(Func<T> f)

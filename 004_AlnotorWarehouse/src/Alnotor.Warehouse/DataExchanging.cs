@@ -6,8 +6,8 @@ namespace Alnotor.Warehouse
 {
 	/// <summary>
 	/// The XML form of what travels to and from the warehouse server: InvokeArgs and InvokeResult
-	/// as an element named after the type, holding a Field per value in the form DocumentStorage
-	/// keeps fields (name, type and value; a table as its rows).
+	/// as an element named after the type, holding a Field per value in FieldXml's form (name, type
+	/// and value; a table as its rows).
 	/// </summary>
 	public static class DataExchanging
 	{
@@ -18,17 +18,17 @@ namespace Alnotor.Warehouse
 			IEnumerable<KeyValuePair<string, object>> fields = value is InvokeResult result
 				? new[] { new KeyValuePair<string, object>("Result", result.Result) }
 				: ((InvokeArgs)value).Args.Select(a => new KeyValuePair<string, object>(a.Name, a.Value));
-			return new XElement(value.GetType().Name, fields.Select(DocumentStorage.Save)).ToString();
+			return new XElement(value.GetType().Name, FieldXml.Save(fields)).ToString();
 		}
 
 		public static object LoadObjectFromString(string xml)
 		{
 			XElement root = XElement.Parse(xml);
 			if (root.Name == nameof(InvokeResult))
-				return new InvokeResult { Result = DocumentStorage.Load(root.Element("Field")) };
+				return new InvokeResult { Result = FieldXml.Load(root.Element("Field")) };
 			var args = new InvokeArgs();
 			foreach (XElement field in root.Elements("Field"))
-				args.AddArg((string)field.Attribute("Name"), DocumentStorage.Load(field));
+				args.AddArg((string)field.Attribute("Name"), FieldXml.Load(field));
 			return args;
 		}
 

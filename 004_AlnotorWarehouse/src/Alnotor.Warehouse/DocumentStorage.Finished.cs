@@ -20,7 +20,7 @@ namespace Alnotor.Warehouse
 				if (root.Name != "Document")
 					continue;
 				var finished = root.Element("Fields").Elements().FirstOrDefault(f => (string)f.Attribute("Name") == "Finished");
-				if (finished != null && Load(finished) is true)
+				if (finished != null && FieldXml.Load(finished) is true)
 					result.Add(new DocumentDescription { Id = (string)root.Attribute("Id"), DocumentTypeName = (string)root.Attribute("DocumentTypeName"), Name = (string)root.Attribute("Name") });
 			}
 			return result;

@@ -8,7 +8,7 @@ namespace Alnotor.Warehouse
 {
 	/// <summary>
 	/// Documents kept on the device, one XML file each: Documents/TYPE/ID.xml, with each field's
-	/// value and type.
+	/// value and type (FieldXml).
 	/// </summary>
 	public static partial class DocumentStorage
 	{
@@ -20,10 +20,10 @@ namespace Alnotor.Warehouse
 		{
 			var root = new XElement("Document",
 				new XAttribute("Id", doc.Id), new XAttribute("DocumentTypeName", doc.DocumentTypeName ?? ""), new XAttribute("Name", doc.Name ?? ""),
-				new XElement("Fields", doc.Fields.Select(Save)),
+				new XElement("Fields", FieldXml.Save(doc.Fields)),
 				new XElement("Items", doc.CurrentItems.Select(i => new XElement("Item",
 					new XAttribute("CurrentQuantity", i.CurrentQuantity.ToString(CultureInfo.InvariantCulture)),
-					i.Fields.Select(Save)))));
+					FieldXml.Save(i.Fields)))));
 			string file = FileOf(doc.DocumentTypeName ?? "", doc.Id);
 			lock (Sync)
 			{
@@ -44,45 +44,14 @@ namespace Alnotor.Warehouse
 				root = XElement.Load(file);
 			}
 			var doc = new Document { Id = (string)root.Attribute("Id"), DocumentTypeName = (string)root.Attribute("DocumentTypeName"), Name = (string)root.Attribute("Name") };
-			foreach (var f in root.Element("Fields").Elements())
-				doc.Fields[(string)f.Attribute("Name")] = Load(f);
+			FieldXml.Load(root.Element("Fields"), doc.Fields);
 			foreach (var i in root.Element("Items").Elements())
 			{
 				var item = new DocumentItem { CurrentQuantity = double.Parse((string)i.Attribute("CurrentQuantity"), CultureInfo.InvariantCulture) };
-				foreach (var f in i.Elements())
-					item.Fields[(string)f.Attribute("Name")] = Load(f);
+				FieldXml.Load(i, item.Fields);
 				doc.CurrentItems.Add(item);
 			}
 			return doc;
-		}
-
-		/// <summary>A field as XML: its name, type and value; a table (Rows) as a Row of fields per row.</summary>
-		internal static XElement Save(System.Collections.Generic.KeyValuePair<string, object> field) =>
-			new XElement("Field", new XAttribute("Name", field.Key),
-				field.Value == null ? null : new XAttribute("Type", field.Value is RowCollection ? "Rows" : Type.GetTypeCode(field.Value.GetType()).ToString()),
-				field.Value is RowCollection rows ? rows.Select(r => new XElement("Row", r.Fields.Select(Save)))
-				: field.Value == null ? null : Convert.ToString(field.Value is DateTime d ? d.ToString("o") : field.Value, CultureInfo.InvariantCulture));
-
-		internal static object Load(XElement field)
-		{
-			string type = (string)field.Attribute("Type");
-			if (type == null)
-				return null;
-			if (type == "Rows")
-			{
-				var rows = new RowCollection();
-				foreach (var r in field.Elements())
-				{
-					var row = new Row();
-					foreach (var f in r.Elements())
-						row[(string)f.Attribute("Name")] = Load(f);
-					rows.Add(row);
-				}
-				return rows;
-			}
-			var code = (TypeCode)Enum.Parse(typeof(TypeCode), type);
-			return code == TypeCode.DateTime ? DateTime.Parse(field.Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
-				: code == TypeCode.Object ? field.Value : Convert.ChangeType(field.Value, code, CultureInfo.InvariantCulture);
 		}
 	}
 }
