@@ -22,18 +22,25 @@ namespace Alnotor.Tests
 		public void A1_StartShowsSplashThenMainFormOnTheDevice()
 		{
 			var screens = new StringWriter();
+			string data = TestApp.Install();
 			Host.Screen = screens;
 			try
 			{
-				var main = TestApp.Launch();
+				var main = TestApp.Start();
 				Host.WaitIdle();
 				Assert.Same(main, FormStack.OwnerForm);
-				Assert.NotNull(CommonDevice.Current);
 				Assert.DoesNotContain(Host.Activities, a => a is Splash);
+				// Each step of the start leaves its mark: the splash's two messages in order, then the main form.
 				string text = screens.ToString();
-				Assert.Contains("=== Splash ===", text);
-				Assert.Contains("TextView version: 1.0.0", text);
-				Assert.True(text.IndexOf("=== Splash ===") < text.IndexOf("DrawerLayout drawer_layout"));
+				int version = text.IndexOf("TextView version: 1.0.0");
+				int detecting = text.IndexOf("infolabel: Определение устройства...");
+				int exchanging = text.IndexOf("infolabel: Обмен данными...");
+				Assert.True(0 <= version && version < detecting && detecting < exchanging && exchanging < text.IndexOf("DrawerLayout drawer_layout"), text);
+				// The device is chosen and the start-up exchange tried (no server is set), and nothing failed.
+				string log = File.ReadAllText(Path.Combine(data, "log.txt"));
+				Assert.Contains("Устройство: MobileComputer", log);
+				Assert.Contains("Ошибка обмена данными", log);
+				Assert.DoesNotContain("Ошибка запуска", log);
 				Assert.Empty(Host.Errors);
 			}
 			finally
@@ -97,10 +104,13 @@ namespace Alnotor.Tests
 			PreferenceManager.GetDefaultSharedPreferences(Application.Context).Edit().PutBoolean("autoRun", true).Commit();
 			Host.SendBroadcast(new Intent(Intent.ActionBootCompleted));
 			Host.SendBroadcast(new Intent(Intent.ActionLockedBootCompleted));
-			Assert.True(Host.WaitFor(() => Host.Foreground is BaseForm && !(Host.Foreground is Splash)));
+			Assert.True(Host.WaitFor(() => Host.Foreground is BaseForm f && f.Window.Content != null), "the boot-started form did not show");
 			Host.WaitIdle();
-			Assert.Single(Host.Activities.OfType<BaseForm>());
-			Assert.IsNotType<MainActivity>(Host.Activities.OfType<BaseForm>().Single());
+			var form = Host.Activities.OfType<BaseForm>().Single();
+			Assert.IsNotType<MainActivity>(form);
+			// The main layout, with the scan button gone: the base device's scanner has none.
+			Assert.NotNull(TestApp.On(() => form.FindViewById<DrawerLayout>(Resource.Id.drawer_layout)));
+			Assert.Equal(ViewStates.Gone, TestApp.On(() => form.FindViewById<Button>(Resource.Id.scan_button).Visibility));
 		}
 
 		[Fact]
@@ -130,8 +140,7 @@ namespace Alnotor.Tests
 			Assert.Equal(1, clicks);
 			Assert.False(TestApp.On(() => drawer.IsDrawerOpen(GravityFlags.Start)));
 
-			Host.Run(() => { main.ActionBarManager.HeaderColor = Color.ParseColor("#112233"); main.UpdateTheme(); });
-			Assert.Equal("#112233", TestApp.On(() => nav.GetHeaderView(0).BackgroundColor.ToString()));
+			Assert.Equal(main.ActionBarManager.HeaderColor.ToString(), TestApp.On(() => nav.GetHeaderView(0).BackgroundColor.ToString()));
 
 			Host.Run(() => main.MenuItems.Clear());
 			Assert.Equal(0, TestApp.On(() => nav.Menu.Size()));

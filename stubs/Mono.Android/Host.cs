@@ -87,7 +87,8 @@ namespace AndroidHost
 					Console.Error.WriteLine("host: " + e);
 				}
 				busy = false;
-				if (dirty && q.Count == 0 && Screen != null)
+				// Every change of a shown layout is printed; an activity without one only once the UI is quiet.
+				if (dirty && Screen != null && (q.Count == 0 || Foreground?.Window.Content != null))
 					Print();
 			}
 		}

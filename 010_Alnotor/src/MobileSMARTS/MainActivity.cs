@@ -1,7 +1,5 @@
 using Android.App;
 using Android.Graphics;
-using Android.Views;
-using Android.Widget;
 using Android.Support.Design.Widget;
 using Android.Support.V4.Widget;
 using Alnotor.CompactForms;
@@ -21,24 +19,14 @@ namespace MobileSMARTS
 
 		protected override void OnStarted()
 		{
-			SetContentView(Resource.Layout.Main);
+			base.OnStarted();
 			navigationMenu = new NavigationMenuManager(this, FindViewById<NavigationView>(Resource.Id.nav_view), FindViewById<DrawerLayout>(Resource.Id.drawer_layout));
 			navigationMenu.UpdateTheme();
-			// The camera scanner reads when its scan button is pressed.
-			var scanButton = FindViewById<Button>(Resource.Id.scan_button);
-			var cameraScanner = CommonDevice.Current?.Scanner as AndroidCameraScanner;
-			scanButton.Visibility = cameraScanner?.ShowScanButton == true ? ViewStates.Visible : ViewStates.Gone;
-			scanButton.Click += (s, e) => cameraScanner?.StartScan();
 		}
 
 		public void OnMenuItemSelected(MenuItem item)
 		{
 			item?.PerformClick();
-		}
-
-		public void UpdateTheme()
-		{
-			navigationMenu?.UpdateTheme();
 		}
 	}
 

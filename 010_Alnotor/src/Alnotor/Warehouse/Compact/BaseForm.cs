@@ -2,6 +2,8 @@ using System;
 using System.Threading;
 using Android.App;
 using Android.OS;
+using Android.Views;
+using Android.Widget;
 using Alnotor.CompactForms;
 
 namespace Alnotor.Warehouse.Compact
@@ -65,7 +67,7 @@ namespace Alnotor.Warehouse.Compact
 		}
 
 		/// <summary>Every key also goes to the platform's global key events, where the scanner hears it.</summary>
-		public override bool DispatchKeyEvent(Android.Views.KeyEvent e)
+		public override bool DispatchKeyEvent(KeyEvent e)
 		{
 			return FormStack.RaiseGlobalKey(this, e) || base.DispatchKeyEvent(e);
 		}
@@ -73,6 +75,12 @@ namespace Alnotor.Warehouse.Compact
 		/// <summary>Runs on the UI thread once the program has started and the splash is closed.</summary>
 		protected virtual void OnStarted()
 		{
+			SetContentView(Resource.Layout.Main);
+			// The camera scanner reads when its scan button is pressed.
+			var scanButton = FindViewById<Button>(Resource.Id.scan_button);
+			var cameraScanner = CommonDevice.Current?.Scanner as AndroidCameraScanner;
+			scanButton.Visibility = cameraScanner?.ShowScanButton == true ? ViewStates.Visible : ViewStates.Gone;
+			scanButton.Click += (s, e) => cameraScanner?.StartScan();
 		}
 	}
 }
