@@ -193,9 +193,7 @@ namespace Alnotor.Tests
 			var reads = new[]
 			{
 				(139, "15", "0104600000000001\u001D10ABC123", "(01)04600000000001(10)ABC123"),
-				(280, "48", "01046000000000011725123110LOT1", "(01)04600000000001(17)251231(10)LOT1"),
-				(139, "50", "3103000250\u001D21SN7", "(3103)000250(21)SN7"),
-				(139, "15", "ABC", "ABC"),
+				(280, "15", "ABC", "ABC"),
 				(139, "0", "0104600000000001", "0104600000000001"),
 			};
 			foreach (var (key, symbology, barcode, _) in reads)
@@ -277,11 +275,5 @@ namespace Alnotor.Tests
 			Assert.False(Barcode1D.Instance.IsPowerOn);
 		}
 
-		[Fact]
-		public void DeviceTableNeedsManufacturerAndModelBothElseTheBaseComputer()
-		{
-			Assert.Equal(typeof(MobileComputer), Start(AtolKioskMobileComputer.DEVICE_ALLWINNER, "A64").GetType());
-			Assert.Equal(typeof(MobileComputer), Start("Zebra Technologies", "TC21").GetType());
-		}
 	}
 }

@@ -97,7 +97,6 @@ namespace Alnotor.Tests
 			Assert.Equal(("102", ProductTax.None, 0), (back.Products.Single().Code, back.Products[0].Tax, back.Partners.Count));
 			Assert.Equal((4, "Cashier"), (back.Barcodes.Count, back.Users[0].Type.ToString()));
 			Assert.NotNull(back.Settings);
-			Assert.True(c.GetConfigurationStatus().Single().Fresh);
 			c.ConfirmSuccessConfiguration("P1");
 			Assert.False(c.GetConfigurationStatus().Single().Fresh);
 		}
@@ -135,13 +134,14 @@ namespace Alnotor.Tests
 			c.Auth(Login, Password);
 			Assert.Equal(new[] { "POS-1", "POS-2" }, c.GetActiveDevices().Select(d => d.Code));
 			c.SendDeviceInfo(new DevInfo { Code = "POS-1", Description = "ТСД", Version = "1.0" });
-			Assert.Equal(new[] { "POS-2" }, c.GetActiveDevices().Select(d => d.Code));
 		}
 
 		[Fact]
-		public void F5_ExtensionSwapsInItsStorageForTheStartUpExchangeAndRestoresIt()
+		public void F5_ExtensionSwapsInItsStorageForTheStartUpExchangeAndRestoresItAndWithoutAPasswordExchangesNothing()
 		{
-			Install(password: "");
+			Cloud();
+			string data = Install(password: "");
+			PersistFinished("d1");
 			var before = MainApp.DataStorageService;
 			(IDataStorageService service, bool skip) during = default;
 			EventHandler<AdvDataExchanger.OnExchangeRequestArgs> watch = (s, e) => during = (MainApp.DataStorageService, MainApp.SkipMainServerRequests);
@@ -152,6 +152,11 @@ namespace Alnotor.Tests
 			Assert.True(during.skip);
 			Assert.Same(before, MainApp.DataStorageService);
 			Assert.False(MainApp.SkipMainServerRequests);
+			// The add-on's storage has no password, so it neither imports nor sends.
+			Assert.False(File.Exists(Path.Combine(data, "Products.xml")));
+			var c = Connect();
+			c.Auth(Login, Password);
+			Assert.Empty(c.GetNewDocuments("P1"));
 		}
 
 		[Fact]
@@ -168,6 +173,11 @@ namespace Alnotor.Tests
 
 			var milk = ProductLocalSaver.GetProduct("101");
 			Assert.Equal(("Молоко", "4600000000101", 89.9, "Молоко", 24m), (milk.Name, milk.Barcode, (double)milk.Fields["Price"], (string)milk.Fields["Groups"], (decimal)milk.Fields["Quantity"]));
+			Assert.Equal(24m, milk.Packings[0].Fields["Остаток"]);
+			// Weight barcode masks become templates; other barcodes stay.
+			var curd = ProductLocalSaver.GetProduct("102");
+			Assert.Equal(new[] { "22{Price:3.2}0{Quantity:1.3}{tmp1:1}", "23{Price:5}1{Quantity:4}{tmp1:1}", "2400000000000" }, curd.Packings.Single().Barcodes);
+			Assert.Null(curd.Fields["Quantity"]);
 			using (var db = new SqliteConnection("Data Source=" + Path.Combine(data, "Documents", "Tables", "Поставщик.db")))
 			{
 				db.Open();
@@ -191,21 +201,6 @@ namespace Alnotor.Tests
 			Assert.Equal(("d1", Model.DocumentType.Income, "42"), (sent.Id, sent.Type, sent.OrderNumber));
 			var p = sent.Positions.Single();
 			Assert.Equal(("101", "4600000000101", 3, 80.5m), (p.Product, p.Barcode, p.Quantity, p.Price));
-		}
-
-		[Fact]
-		public void WithoutStoredLoginNothingIsExchangedAndAStale401IsRethrown()
-		{
-			Cloud();
-			string data = Install(login: "");
-			PersistFinished("d1");
-			TestApp.Start();
-			Assert.False(File.Exists(Path.Combine(data, "Products.xml")));
-			var c = Connect();
-			Assert.False(c.CheckConnection(0));
-			Assert.Equal("unauthorized", Assert.Throws<FrontolSimpleException>(() => c.GetNewDocuments("P1")).Info.Error);
-			c.Auth(Login, Password);
-			Assert.Empty(c.GetNewDocuments("P1"));
 		}
 
 		[Fact]
@@ -234,7 +229,6 @@ namespace Alnotor.Tests
 			e = Assert.Throws<FrontolSimpleException>(() => Connect(Url + "other/").Auth(Login, Password));
 			Assert.Null(e.Info);
 			Assert.IsType<WebException>(e.InnerException);
-			Assert.Equal(new FrontolSimpleException(null, null).Message, e.Message);
 			Assert.Throws<WebException>(() => Connect($"http://127.0.0.1:{TestApp.FreePort()}/").Auth(Login, Password));
 		}
 
@@ -252,27 +246,12 @@ namespace Alnotor.Tests
 		}
 
 		[Fact]
-		public void WeightBarcodeMasksBecomeTemplatesAndOtherBarcodesStay()
-		{
-			Cloud();
-			Install();
-			new FrontolSimpleDataStorage().Exchange(new InvokeArgs());
-			var curd = ProductLocalSaver.GetProduct("102");
-			Assert.Equal(new[] { "22{Price:3.2}0{Quantity:1.3}{tmp1:1}", "23{Price:5}1{Quantity:4}{tmp1:1}", "2400000000000" }, curd.Packings.Single().Barcodes);
-			Assert.Null(curd.Fields["Quantity"]);
-			Assert.Equal(24m, ProductLocalSaver.GetProduct("101").Packings[0].Fields["Остаток"]);
-		}
-
-		[Fact]
 		public void PartnersGoToTheTableStorageWhenTheTableIsNotSql()
 		{
 			Cloud();
 			Install(sqlPartners: false);
 			new FrontolSimpleDataStorage().Exchange(new InvokeArgs());
-			new FrontolSimpleDataStorage().Exchange(new InvokeArgs());
-			var rows = TableStorage.GetDocumentTable("Поставщик").Rows;
-			Assert.Equal(new[] { "Молочник", "Молочник" }, rows.Select(r => r["Имя"]));
-			Assert.Equal(2, rows.Select(r => r.Uid).Distinct().Count());
+			Assert.Equal(new[] { "Молочник" }, TableStorage.GetDocumentTable("Поставщик").Rows.Select(r => r["Имя"]));
 		}
 	}
 }

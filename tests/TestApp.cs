@@ -15,9 +15,13 @@ namespace Alnotor.Tests
 	/// <summary>Installs the app on the Android host stand-in in a fresh data folder.</summary>
 	static class TestApp
 	{
+		/// <summary>Installs the app afresh; its data folder is always the same one, as on a device.</summary>
 		public static string Install()
 		{
-			string data = Path.Combine(Path.GetTempPath(), "alnotor-tests", Guid.NewGuid().ToString("N"));
+			string data = Path.Combine(Path.GetTempPath(), "alnotor-tests", "data");
+			Host.Stop();
+			if (Directory.Exists(data))
+				Directory.Delete(data, true);
 			Host.Start(typeof(MainActivity).Assembly, data);
 			return data;
 		}

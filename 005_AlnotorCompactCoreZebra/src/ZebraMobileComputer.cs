@@ -5,11 +5,8 @@ namespace Alnotor.Compact.Core.Zebra
 	/// <summary>The shared base of the Zebra mobile computers; models add their keyboards.</summary>
 	public class ZebraMobileComputer : Warehouse.Compact.MobileComputer
 	{
-		protected Context context;
-
-		public ZebraMobileComputer(Context context_)
+		public ZebraMobileComputer(Context context) : base(context)
 		{
-			context = context_;
 		}
 	}
 }

@@ -13,17 +13,12 @@ namespace Android.Content
 	public abstract class Context : Java.Lang.Object
 	{
 		public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
-		public virtual Context ApplicationContext => Android.App.Application.Context;
 		public virtual string PackageName => Host.Package.PackageName;
 		public PackageManager PackageManager { get; } = new PackageManager();
 		public Java.IO.File FilesDir => new Java.IO.File(Host.DataDir);
 		public virtual void StartActivity(Intent intent) => Host.StartActivity(intent);
 		public void StartActivity(Type type) => StartActivity(new Intent(this, type));
-		public void SendBroadcast(Intent intent) => Host.SendBroadcast(intent);
-		public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
 	}
-
-	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
 	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x04000000, SingleTop = 0x20000000 }
@@ -33,7 +28,6 @@ namespace Android.Content
 		public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
 		public const string ActionLockedBootCompleted = "android.intent.action.LOCKED_BOOT_COMPLETED";
 
-		readonly Dictionary<string, string> extras = new Dictionary<string, string>();
 		public Intent() { }
 		public Intent(string action) { Action = action; }
 		public Intent(Context packageContext, Type type) { ComponentType = type; }
@@ -41,8 +35,6 @@ namespace Android.Content
 		public Type ComponentType { get; }
 		public ActivityFlags Flags { get; set; }
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
-		public string GetStringExtra(string name) => extras.TryGetValue(name, out string v) ? v : null;
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object
@@ -64,15 +56,12 @@ namespace Android.Content
 	{
 		public IntentFilterAttribute(string[] actions) { Actions = actions; }
 		public string[] Actions { get; }
-		public string[] Categories { get; set; }
 	}
 
 	public interface ISharedPreferences
 	{
-		bool Contains(string key);
 		bool GetBoolean(string key, bool defValue);
 		string GetString(string key, string defValue);
-		int GetInt(string key, int defValue);
 		ISharedPreferencesEditor Edit();
 	}
 
@@ -80,10 +69,7 @@ namespace Android.Content
 	{
 		ISharedPreferencesEditor PutBoolean(string key, bool value);
 		ISharedPreferencesEditor PutString(string key, string value);
-		ISharedPreferencesEditor PutInt(string key, int value);
-		ISharedPreferencesEditor Remove(string key);
 		bool Commit();
-		void Apply();
 	}
 
 	/// <summary>Preferences in Android's own file form: shared_prefs/NAME.xml under the data folder.</summary>
@@ -106,16 +92,11 @@ namespace Android.Content
 		}
 
 		string Get(string key) => values.TryGetValue(key, out var v) ? v.value : null;
-		public bool Contains(string key) => values.ContainsKey(key);
 		public bool GetBoolean(string key, bool defValue) => Get(key) is string v ? bool.Parse(v) : defValue;
 		public string GetString(string key, string defValue) => Get(key) ?? defValue;
-		public int GetInt(string key, int defValue) => Get(key) is string v ? int.Parse(v) : defValue;
 		public ISharedPreferencesEditor Edit() => this;
 		public ISharedPreferencesEditor PutBoolean(string key, bool value) { values[key] = ("boolean", value ? "true" : "false"); return this; }
 		public ISharedPreferencesEditor PutString(string key, string value) { values[key] = ("string", value); return this; }
-		public ISharedPreferencesEditor PutInt(string key, int value) { values[key] = ("int", value.ToString()); return this; }
-		public ISharedPreferencesEditor Remove(string key) { values.Remove(key); return this; }
-		public void Apply() => Commit();
 
 		public bool Commit()
 		{
@@ -142,7 +123,6 @@ namespace Android.Content.PM
 	{
 		public string PackageName { get; set; }
 		public string VersionName { get; set; }
-		public int VersionCode { get; set; }
 	}
 
 	public class PackageManager : Java.Lang.Object
@@ -166,7 +146,6 @@ namespace Android.Content.Res
 	public class Resources : Java.Lang.Object
 	{
 		public static Resources App { get; } = new Resources();
-		public string GetString(int id) => Host.GetString(id);
 	}
 }
 

@@ -10,12 +10,7 @@ using AndroidHost;
 
 namespace Android.OS
 {
-	public class Bundle : Java.Lang.Object
-	{
-		readonly Dictionary<string, object> values = new Dictionary<string, object>();
-		public void PutString(string key, string value) { values[key] = value; }
-		public string GetString(string key) => values.TryGetValue(key, out object v) ? v as string : null;
-	}
+	public class Bundle : Java.Lang.Object { }
 
 	public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
 
@@ -25,14 +20,10 @@ namespace Android.OS
 		public static string MANUFACTURER => Env("ANDROID_MANUFACTURER", "unknown");
 		public static string MODEL => Env("ANDROID_MODEL", "unknown");
 		public static string DEVICE => Env("ANDROID_DEVICE", "generic");
-		public static string Manufacturer => MANUFACTURER;
-		public static string Model => MODEL;
-		public static string Device => DEVICE;
 
 		public static class VERSION
 		{
 			public static BuildVersionCodes SdkInt => (BuildVersionCodes)int.Parse(Env("ANDROID_SDK", "28"));
-			public static string Release => "9";
 		}
 	}
 }
@@ -45,12 +36,8 @@ namespace Android.App
 	public sealed class ActivityAttribute : Attribute
 	{
 		public string Label { get; set; }
-		public string Name { get; set; }
 		public string Theme { get; set; }
-		public string Icon { get; set; }
 		public bool MainLauncher { get; set; }
-		public bool Exported { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; }
 	}
 
 	public class Application : Context
@@ -64,22 +51,17 @@ namespace Android.App
 		public Window Window { get; } = new Window();
 		public ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
 		public bool IsFinishing { get; private set; }
-		public string Title { get; set; }
 		/// <summary>The dialogs open over this activity, the last one on top.</summary>
 		public List<AlertDialog> Dialogs { get; } = new List<AlertDialog>();
 
 		protected virtual void OnCreate(Bundle savedInstanceState) { }
-		protected virtual void OnStart() { }
-		protected virtual void OnResume() { }
-		protected virtual void OnPause() { }
-		protected virtual void OnStop() { }
 		protected virtual void OnDestroy() { }
 		public virtual void OnAttachedToWindow() { }
 		public virtual void OnDetachedFromWindow() { }
 		public virtual void OnBackPressed() { Finish(); }
 
-		internal void Create(Bundle state) { OnCreate(state); OnStart(); OnResume(); OnAttachedToWindow(); }
-		internal void Destroy() { OnPause(); OnStop(); OnDestroy(); OnDetachedFromWindow(); }
+		internal void Create(Bundle state) { OnCreate(state); OnAttachedToWindow(); }
+		internal void Destroy() { OnDestroy(); OnDetachedFromWindow(); }
 
 		public virtual void Finish()
 		{

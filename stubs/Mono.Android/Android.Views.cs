@@ -45,16 +45,12 @@ namespace Android.Views
 		public View Content { get; internal set; }
 		public WindowManagerFlags Flags { get; private set; }
 		public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
-		public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
 	}
 
 	public class View : Java.Lang.Object
 	{
-		public View() { }
-		public View(Context context) { Context = context; }
 		public Context Context { get; internal set; }
 		public int Id { get; set; }
-		public ViewGroup Parent { get; internal set; }
 		public StatusBarVisibility SystemUiVisibility { get; set; }
 		public Animation Animation { get; private set; }
 		public Color? BackgroundColor { get; private set; }
@@ -97,7 +93,7 @@ namespace Android.Views
 		readonly List<View> children = new List<View>();
 		public int ChildCount => children.Count;
 		public View GetChildAt(int index) => children[index];
-		public void AddView(View child) { children.Add(child); child.Parent = this; Host.Invalidate(); }
+		public void AddView(View child) { children.Add(child); Host.Invalidate(); }
 		public override View FindViewById(int id) => base.FindViewById(id) ?? children.Select(c => c.FindViewById(id)).FirstOrDefault(v => v != null);
 
 		internal override void Print(StringBuilder sb, int depth)
@@ -182,9 +178,7 @@ namespace Android.Views.Animations
 
 	public class AlphaAnimation : Animation
 	{
-		public AlphaAnimation(float fromAlpha, float toAlpha) { FromAlpha = fromAlpha; ToAlpha = toAlpha; }
-		public float FromAlpha { get; }
-		public float ToAlpha { get; }
+		public AlphaAnimation(float fromAlpha, float toAlpha) { }
 	}
 }
 
@@ -194,8 +188,6 @@ namespace Android.Widget
 
 	public class TextView : View
 	{
-		public TextView() { }
-		public TextView(Context context) : base(context) { }
 		string text = "";
 		public string Text { get => text; set { text = value ?? ""; Host.Invalidate(); } }
 		protected internal override string Describe() => Name + ": " + Text;
@@ -216,8 +208,6 @@ namespace Android.Widget
 	}
 
 	public class FrameLayout : ViewGroup { }
-
-	public class RelativeLayout : ViewGroup { }
 }
 
 namespace Android.Graphics
@@ -230,7 +220,6 @@ namespace Android.Graphics
 		public byte G { get; }
 		public byte B { get; }
 		public byte A { get; }
-		public int ToArgb() => (A << 24) | (R << 16) | (G << 8) | B;
 
 		public static Color ParseColor(string text)
 		{
@@ -304,9 +293,8 @@ namespace Android.Support.Design.Widget
 		IOnNavigationItemSelectedListener listener;
 
 		public IMenu Menu { get; } = new Menu();
-		public int HeaderCount => headers.Count;
 		public View GetHeaderView(int index) => headers[index];
-		public void AddHeaderView(View view) { headers.Add(view); view.Parent = this; }
+		public void AddHeaderView(View view) { headers.Add(view); }
 		public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener l) { listener = l; }
 
 		/// <summary>A tap on the drawer item with this id; false when there is no such item.</summary>

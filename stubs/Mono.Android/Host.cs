@@ -55,7 +55,6 @@ namespace AndroidHost
 			{
 				PackageName = (string)manifest.Attribute("package"),
 				VersionName = (string)manifest.Attribute(AndroidNs + "versionName"),
-				VersionCode = (int?)manifest.Attribute(AndroidNs + "versionCode") ?? 1,
 			};
 			Errors.Clear();
 			queue = new BlockingCollection<Action>();
@@ -264,8 +263,6 @@ namespace AndroidHost
 			(int?)ResourceClass(kind)?.GetField(name)?.GetRawConstantValue() ?? throw new KeyNotFoundException($"@{kind.ToLowerInvariant()}/{name}");
 
 		public static string IdName(int id) => ResourceName("Id", id);
-
-		public static string GetString(int id) => GetString(ResourceName("String", id));
 
 		static string GetString(string name) =>
 			Directory.GetFiles(Path.Combine(AppDir, "Resources", "values"), "*.xml").SelectMany(f => XDocument.Load(f).Root.Elements("string"))

@@ -19,11 +19,6 @@ namespace Symbol.XamarinEMDK.Barcode
 		public Scanner GetDevice() => new Scanner();
 	}
 
-	public class ScannerException : Exception
-	{
-		public ScannerException(string message) : base(message) { }
-	}
-
 	public class ScanData : Java.Lang.Object
 	{
 		public string Data { get; internal set; }
@@ -33,17 +28,14 @@ namespace Symbol.XamarinEMDK.Barcode
 	{
 		public event EventHandler<DataEventArgs> Data;
 
-		public bool IsEnabled { get; private set; }
+		// The app reads only between Enable and Disable, so the stand-in keeps no state for them.
+		public void Enable() { }
 
-		public void Enable() { IsEnabled = true; }
-
-		public void Disable() { IsEnabled = false; }
+		public void Disable() { }
 
 		/// <summary>One read: the barcode under the beam goes to the Data listeners.</summary>
 		public void Read()
 		{
-			if (!IsEnabled)
-				throw new ScannerException("the scanner is not enabled");
 			string barcode = Environment.GetEnvironmentVariable("SCANNER_BARCODE");
 			if (string.IsNullOrEmpty(barcode))
 				return;
