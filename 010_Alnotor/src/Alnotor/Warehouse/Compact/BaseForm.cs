@@ -32,6 +32,13 @@ namespace Alnotor.Warehouse.Compact
 				Thread.Sleep(25);
 				splash = Splash.WaitForInstance();
 			}
+			// The splash publishes itself before its label exists: once the UI thread has run an
+			// action posted now, its OnCreate is done and its messages show.
+			using (var created = new ManualResetEventSlim())
+			{
+				RunOnUiThread(created.Set);
+				created.Wait();
+			}
 			try
 			{
 				Splash.SetMessage("Определение устройства...");
