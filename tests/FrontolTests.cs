@@ -57,6 +57,16 @@ namespace Alnotor.Tests
 
 		static FrontolCloudConnection Connect(string url = null) => new FrontolCloudConnection { Url = url ?? Url };
 
+		/// <summary>The cloud with these profiles, the app installed, and a connection signed in to the cloud.</summary>
+		static FrontolCloudConnection SignedIn(string profiles = Config)
+		{
+			Cloud(profiles);
+			Install();
+			var c = Connect();
+			c.Auth(Login, Password);
+			return c;
+		}
+
 		static void PersistFinished(string id, bool finished = true) => DocumentStorage.Persist(new Document
 		{
 			Id = id,
@@ -81,10 +91,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void F2_ConfigurationStatusDownloadUploadAndConfirm()
 		{
-			Cloud();
-			Install();
-			var c = Connect();
-			c.Auth(Login, Password);
+			var c = SignedIn();
 			Assert.True(c.GetConfigurationStatus().Single().Fresh);
 			var config = c.GetConfiguration("P1");
 			Assert.Equal((1, 1, 2, 4, 1), (config.Users.Count, config.Groups.Count, config.Products.Count, config.Barcodes.Count, config.Partners.Count));
@@ -104,10 +111,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void F3_DocumentsSentListedReadConfirmedAndDeleted()
 		{
-			Cloud();
-			Install();
-			var c = Connect();
-			c.Auth(Login, Password);
+			var c = SignedIn();
 			var d1 = new Model.Document { Id = "d1", Type = Model.DocumentType.Inventory, Positions = new[] { new DocumentPosition { Product = "101", Quantity = 2 } } };
 			c.SendDocuments("P1", new List<Model.Document> { d1, new Model.Document { Id = "d2" } });
 			Assert.Equal(new[] { "d1", "d2" }, c.GetNewDocuments("P1").OrderBy(id => id));
@@ -128,10 +132,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void F4_DevicesWaitingAndDeviceInfoSent()
 		{
-			Cloud();
-			Install();
-			var c = Connect();
-			c.Auth(Login, Password);
+			var c = SignedIn();
 			Assert.Equal(new[] { "POS-1", "POS-2" }, c.GetActiveDevices().Select(d => d.Code));
 			c.SendDeviceInfo(new DevInfo { Code = "POS-1", Description = "ТСД", Version = "1.0" });
 		}
@@ -219,10 +220,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void CloudErrorsReadTheirBodyElseFallBack()
 		{
-			Cloud();
-			Install();
-			var c = Connect();
-			c.Auth(Login, Password);
+			var c = SignedIn();
 			var e = Assert.Throws<FrontolSimpleException>(() => c.GetConfiguration("P9"));
 			Assert.Equal(("not_found", "Профиль не найден: P9"), (e.Info.Error, e.Message));
 
@@ -235,10 +233,7 @@ namespace Alnotor.Tests
 		[Fact]
 		public void ConfigConverterReadsOnlyArraysAndSkipsWhatItDoesNotKnow()
 		{
-			Cloud(@"{""P1"": [1, null, ""x"", {""meta"": ""Card""}, {""meta"": ""Unknown""}, {""meta"": ""User"", ""code"": ""9""}], ""P2"": {""meta"": ""User""}}");
-			Install();
-			var c = Connect();
-			c.Auth(Login, Password);
+			var c = SignedIn(@"{""P1"": [1, null, ""x"", {""meta"": ""Card""}, {""meta"": ""Unknown""}, {""meta"": ""User"", ""code"": ""9""}], ""P2"": {""meta"": ""User""}}");
 			var config = c.GetConfiguration("P1");
 			Assert.Equal(("9", 1, 0), (config.Users.Single().Code, config.Cards.Count, config.Products.Count));
 			Assert.Null(config.Settings);

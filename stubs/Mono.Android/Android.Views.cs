@@ -98,13 +98,10 @@ namespace Android.Views
 
 		internal override void Print(StringBuilder sb, int depth)
 		{
-			if (Visibility != ViewStates.Visible)
-				return;
-			string line = Describe();
-			if (line != null)
-				sb.Append(' ', depth * 2).Append(line).AppendLine();
-			foreach (var child in children)
-				child.Print(sb, line == null ? depth : depth + 1);
+			base.Print(sb, depth);
+			if (Visibility == ViewStates.Visible)
+				foreach (var child in children)
+					child.Print(sb, Describe() == null ? depth : depth + 1);
 		}
 	}
 

@@ -11,8 +11,6 @@ namespace MobileSMARTS
 	[Activity(Label = "@string/app_name", MainLauncher = true, Theme = "@style/AppTheme")]
 	public class MainActivity : BaseForm
 	{
-		NavigationMenuManager navigationMenu;
-
 		public MenuItemCollection MenuItems { get; } = new MenuItemCollection();
 
 		public ActionBarManager ActionBarManager { get; } = new ActionBarManager();
@@ -20,8 +18,7 @@ namespace MobileSMARTS
 		protected override void OnStarted()
 		{
 			base.OnStarted();
-			navigationMenu = new NavigationMenuManager(this, FindViewById<NavigationView>(Resource.Id.nav_view), FindViewById<DrawerLayout>(Resource.Id.drawer_layout));
-			navigationMenu.UpdateTheme();
+			new NavigationMenuManager(this, FindViewById<NavigationView>(Resource.Id.nav_view), FindViewById<DrawerLayout>(Resource.Id.drawer_layout)).UpdateTheme();
 		}
 
 		public void OnMenuItemSelected(MenuItem item)
