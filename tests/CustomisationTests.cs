@@ -92,6 +92,14 @@ namespace Alnotor.Tests
 				// The server takes the report with a task and refuses it without one.
 				Assert.True(Host.WaitFor(() => Stored(doc).Length == 2 && Stored(doc).All(r => task != "" ? true.Equals(r["Unloaded"]) : false.Equals(r["Sended"])), 10000));
 			}
+
+			// A server out of reach: the rows are reset in memory and on disk, to be reported again.
+			PreferenceManager.GetDefaultSharedPreferences(Application.Context).Edit().PutString(DataStorage.AddressPreference, $"http://127.0.0.1:{TestApp.FreePort()}/warehouse").Commit();
+			var unsentRows = new RowCollection { new Row { ["Barcode"] = "4603" } };
+			var unsent = new Document { DocumentTypeName = "Выгрузка", Fields = { ["Task"] = "R-2", ["Scanned"] = unsentRows } };
+			Async.ReportUnloadingCargoProgress("R5", unsent, unsentRows);
+			Assert.True(Host.WaitFor(() => Stored(unsent).Length == 1 && false.Equals(Stored(unsent)[0]["Sended"]), 10000));
+			Assert.Equal(false, unsentRows[0]["Sended"]);
 		}
 
 		[Fact]

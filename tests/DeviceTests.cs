@@ -273,6 +273,21 @@ namespace Alnotor.Tests
 			Assert.Equal(new[] { "4600000000008" }, heard);
 			Assert.False(scanner.IsTurnedOn);
 			Assert.False(Barcode1D.Instance.IsPowerOn);
+
+			// The trigger released and pressed again at once: the first press's reading thread stops.
+			Environment.SetEnvironmentVariable("SCANNER_BARCODE", null);
+			scanner.TurnOn();
+			Host.Key(139, KeyEventActions.Down);
+			Host.WaitIdle();
+			var thread = scanner.GetType().GetField("_readingThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			var first = (Thread)thread.GetValue(scanner);
+			Host.Key(139, KeyEventActions.Up);
+			Host.Key(139, KeyEventActions.Down);
+			Thread.Sleep(300);
+			Assert.NotSame(first, thread.GetValue(scanner));
+			Assert.False(first.IsAlive);
+			Host.Key(139, KeyEventActions.Up);
+			Host.WaitIdle();
 		}
 
 	}

@@ -71,8 +71,8 @@ namespace Alnotor.Tests
 		{
 			Id = id,
 			DocumentTypeName = "PrihodnayaNakladnaya",
-			Fields = { ["Finished"] = finished, ["OrderN"] = 42 },
-			CurrentItems = { new DocumentItem { CurrentQuantity = 3, Fields = { ["ProductId"] = "101", ["Цена"] = 80.5 } } },
+			Fields = { ["Finished"] = finished, ["OrderN"] = 42, ["PartnerCode"] = "S1", ["PartnerTin"] = "7702" },
+			CurrentItems = { new DocumentItem { CurrentQuantity = 2.5, Fields = { ["ProductId"] = "101", ["Цена"] = 80.5 } } },
 		});
 
 		[Fact]
@@ -112,11 +112,13 @@ namespace Alnotor.Tests
 		public void F3_DocumentsSentListedReadConfirmedAndDeleted()
 		{
 			var c = SignedIn();
+			// Bodies go compressed, as large uploads need.
+			c.GzipEnabled = true;
 			var d1 = new Model.Document { Id = "d1", Type = Model.DocumentType.Inventory, Positions = new[] { new DocumentPosition { Product = "101", Quantity = 2 } } };
 			c.SendDocuments("P1", new List<Model.Document> { d1, new Model.Document { Id = "d2" } });
 			Assert.Equal(new[] { "d1", "d2" }, c.GetNewDocuments("P1").OrderBy(id => id));
 			var got = c.GetDocuments("P1", new List<string> { "d1" }).Single();
-			Assert.Equal((Model.DocumentType.Inventory, "101", 2), (got.Type, got.Positions[0].Product, got.Positions[0].Quantity));
+			Assert.Equal((Model.DocumentType.Inventory, "101", (decimal?)2), (got.Type, got.Positions[0].Product, got.Positions[0].Quantity));
 
 			c.ConfirmReadDocuments("P1", new List<string> { "d1" });
 			Assert.Equal(new[] { "d1" }, c.GetConfirmedDocuments("P1"));
@@ -166,6 +168,8 @@ namespace Alnotor.Tests
 			Cloud();
 			string data = Install();
 			TestApp.Start();
+			// A second import keeps the group that the first one made.
+			new FrontolSimpleDataStorage().Exchange(new InvokeArgs());
 			Authorization.Update();
 			var user = Authorization.Users.Single();
 			string Md5(string s) => string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
@@ -199,9 +203,9 @@ namespace Alnotor.Tests
 			var c = Connect();
 			c.Auth(Login, Password);
 			var sent = c.GetDocuments("P1", c.GetNewDocuments("P1")).Single();
-			Assert.Equal(("d1", Model.DocumentType.Income, "42"), (sent.Id, sent.Type, sent.OrderNumber));
+			Assert.Equal(("d1", Model.DocumentType.Income, "42", "S1", "7702"), (sent.Id, sent.Type, sent.OrderNumber, sent.PartnerCode, sent.PartnerTin));
 			var p = sent.Positions.Single();
-			Assert.Equal(("101", "4600000000101", 3, 80.5m), (p.Product, p.Barcode, p.Quantity, p.Price));
+			Assert.Equal(("101", "4600000000101", 2.5m, 80.5m), (p.Product, p.Barcode, p.Quantity, p.Price));
 		}
 
 		[Fact]

@@ -264,8 +264,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
             else
                 webRequest.Timeout = timeout;
 
-            // The Content-Encoding header is set whether or not a body exists, and the body bytes
-            // themselves are written uncompressed. Only responses are decompressed automatically.
+            // The Content-Encoding header is set whether or not a body exists; a body is written
+            // compressed to match it, and responses are decompressed automatically.
             if (gzip)
             {
                 webRequest.Headers.Add("Accept-Encoding: gzip");
@@ -296,8 +296,9 @@ namespace Alnotor.Addons.FrontolSimpleClient
             if (data != null && data.Length > 0)
             {
                 using (var stream = webRequest.GetRequestStream())
+                using (var body = gzip ? new GZipStream(stream, CompressionMode.Compress) : stream)
                 {
-                    stream.Write(data, 0, data.Length);
+                    body.Write(data, 0, data.Length);
                 }
             }
             // Mono sends no Content-Length for a PUT without a body, and servers may refuse that.
@@ -336,7 +337,11 @@ namespace Alnotor.Addons.FrontolSimpleClient
                         // The rejected token is dropped so that CheckAuth gets a new one.
                         _currentToken = null;
                         if (CheckAuth(timeout))
+                        {
+                            // The rejected response is closed so that its connection is free for the retry.
+                            exeption.Response.Close();
                             return Invoke<T>(uri, gzip, false, method, data, timeout);
+                        }
                     }
                 }
 
@@ -459,14 +464,14 @@ namespace Alnotor.Addons.FrontolSimpleClient
         private Uri CombineUriQueryIds(Uri baseUri, List<string> dids)
         {
             var b = new UriBuilder(baseUri);
-            b.Query = string.Format("?id={0}", string.Join(",", dids.ToArray()));
+            b.Query = string.Format("id={0}", string.Join(",", dids.ToArray()));
             return b.Uri;
         }
 
         private Uri CombineUriQueryStatus(Uri baseUri, string status)
         {
             var b = new UriBuilder(baseUri);
-            b.Query = string.Format("?status={0}", status);
+            b.Query = string.Format("status={0}", status);
             return b.Uri;
         }
 

@@ -37,6 +37,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
                 }
                 catch { }
             }
+            else
+                group = Authorization.Groups[0];
 
             //Весь список очищаем, будет загружать с ККМ
             Authorization.Users.Clear();
@@ -352,14 +354,14 @@ namespace Alnotor.Addons.FrontolSimpleClient
 
             object partnerRef = real.Fields["PartnerCode"];
 
-            object partnerTinCode = real.Fields["PartnerCode"];
-
-            if (partnerRef != null)
-                ret.PartnerTin = "" + partnerRef;
-
+            object partnerTinCode = real.Fields["PartnerTin"];
 
             if (partnerTinCode != null)
-                ret.PartnerCode = "" + partnerTinCode;
+                ret.PartnerTin = "" + partnerTinCode;
+
+
+            if (partnerRef != null)
+                ret.PartnerCode = "" + partnerRef;
 
             try
             {
@@ -385,7 +387,7 @@ namespace Alnotor.Addons.FrontolSimpleClient
                 docitem.Discount = 0;
                 docitem.Rate = 0;
                 docitem.Slip = "";
-                docitem.Quantity = Convert.ToInt32(item.CurrentQuantity);
+                docitem.Quantity = Convert.ToDecimal(item.CurrentQuantity);
                 docitem.Barcode = item.Product.Barcode;
                 docitem.Price = Convert.ToDecimal(item.Fields["Цена"]);
 

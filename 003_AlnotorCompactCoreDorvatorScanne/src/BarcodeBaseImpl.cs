@@ -125,7 +125,8 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 
 		private void GetBarcode()
 		{
-			// Polls at least once, sleeping 100 ms between reads, until StopScan clears the flag.
+			// Polls at least once, sleeping 100 ms between reads, until StopScan clears the flag or a
+			// newer reading thread takes over.
 			do
 			{
 				var s = _instance.Scan();
@@ -134,7 +135,7 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 					Scanner_OnBarcode(s);
 				}
 				System.Threading.Thread.Sleep(SleepTime);
-			} while (_scanning);
+			} while (_scanning && _readingThread == Thread.CurrentThread);
 		}
 
 		private void StopScan()

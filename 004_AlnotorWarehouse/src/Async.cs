@@ -156,16 +156,15 @@ namespace Alnotor.Warehouse
             // rows.
             object[] objs = new object[] { doc, rows };
 
-            // The request is only started here; rows are marked sent and the document persisted
-            // before the server answers, so the callback may run against rows already flagged
-            // Sended.
-            DataStorage.BeginInvokeRemoteMethod(strMethod, strInvokeArgs, strDeviceInfo, OnReportUnloadingCargoProgressCallback, objs);
             //Всем записям выставляем статус отправленных данных
             foreach (Row row in rows)
                 row[FIELD_SENDED] = true;
-            // Persisting right after starting the call keeps the Sended flags on disk even if the
-            // app stops before the reply.
+            // Persisting before starting the call keeps the Sended flags on disk even if the app
+            // stops before the reply.
             DocumentStorage.Persist(doc);
+            // The request is started only once the rows are marked sent and the document
+            // persisted, so the callback alone changes them after that.
+            DataStorage.BeginInvokeRemoteMethod(strMethod, strInvokeArgs, strDeviceInfo, OnReportUnloadingCargoProgressCallback, objs);
         }
 
         /// <summary>
@@ -196,13 +195,14 @@ namespace Alnotor.Warehouse
                 string strXmlResult = DataStorage.EndInvokeRemoteMethod(ar);
                 InvokeResult ir = (InvokeResult)DataExchanging.LoadObjectFromString(strXmlResult);
 
-                // Any failure before this point only logs; the rows then stay Sended without
-                // Unloaded.
                 OnReportUnloadingCargoProgress(doc, rows, ir);
             }
             catch (Exception ex)
             {
                 Log.Write("Async::OnReportUnloadingCargoProgressCallback failed", ex);
+                // A failed call leaves no answer: the rows are reset as for a refusal, to be sent again.
+                object[] objs = (object[])ar.AsyncState;
+                OnReportUnloadingCargoProgress((Document)objs[0], (RowCollection)objs[1], new InvokeResult());
             }
         }
 
@@ -265,8 +265,8 @@ namespace Alnotor.Warehouse
             catch (Exception ex)
             {
                 Log.Write("Async::GetIndex failed", ex);
-                // Failures while building the request clear the variable at once; failures in the
-                // callback only log.
+                // Failures while building the request clear the variable at once, as failures in
+                // the callback do.
                 ActionSession.ActiveSession[strVariable] = null;
             }
         }//GetIndex
@@ -285,6 +285,7 @@ namespace Alnotor.Warehouse
             catch (Exception ex)
             {
                 Log.Write("Async::OnGetIndexCallback failed", ex);
+                ActionSession.ActiveSession[(string)ar.AsyncState] = null;
             }
         }//OnGetIndexCallback
 
@@ -335,6 +336,7 @@ namespace Alnotor.Warehouse
             catch (Exception ex)
             {
                 Log.Write("Async::OnBeginPackingCargoCallback failed", ex);
+                ActionSession.ActiveSession[(string)ar.AsyncState] = null;
             }
         }//OnBeginPackingCargoCallback
 

@@ -227,8 +227,7 @@ namespace Alnotor.Compact.Core.Zebra
 
 
         /// <summary>
-        /// Only the first where-param is checked, because the loop returns on its first pass. With
-        /// no params every tag passes.
+        /// A tag passes only if every where-param is true for it. With no params every tag passes.
         /// </summary>
         private bool TryFilter(RfidTag tag)
         {
@@ -236,7 +235,8 @@ namespace Alnotor.Compact.Core.Zebra
             {
                 foreach (var param in cmdRead.WhereParams)
                 {
-                    return param.IsTrue(tag);
+                    if (!param.IsTrue(tag))
+                        return false;
                 }
             }
             return true;
@@ -458,15 +458,16 @@ namespace Alnotor.Compact.Core.Zebra
                 reader.Actions.PurgeTags();
             }
 
-            // An access-stop during a write is treated as completion, which wakes the write
-            // thread. The real outcome comes from writeAccessDone as already set by the read
-            // event.
+            // An access-stop during a write only wakes the write thread. The real outcome comes
+            // from writeAccessDone as already set by the read event.
             if (events.StatusEventData.StatusEventType == STATUS_EVENT_TYPE.AccessStopEvent)
             {
-                if (isWriteProcess)
+                lock (readobj)
                 {
-                    writeAccessDone = true;
-                    writeEvent.Set();
+                    if (isWriteProcess && writeEvent != null)
+                    {
+                        writeEvent.Set();
+                    }
                 }
             }
         }
@@ -881,7 +882,10 @@ namespace Alnotor.Compact.Core.Zebra
                 return;
             stopingReading = false;
             starting = true;
-            sessionTags.Clear();
+            lock (lockReadStop)
+            {
+                sessionTags.Clear();
+            }
             if (cmdRead == null)
                 return;
 
@@ -948,6 +952,8 @@ namespace Alnotor.Compact.Core.Zebra
             // was being built.
             if (state != RfidReaderState.Scanning)
                 return;
+            // A rejected read is passed on to StartReading's handler, which sets Ready and reports
+            // the failure.
             try
             {
                 AccessFilter filter = null;
@@ -955,9 +961,11 @@ namespace Alnotor.Compact.Core.Zebra
             }
             catch (InvalidUsageException)
             {
+                throw;
             }
             catch (OperationFailureException)
             {
+                throw;
             }
         }
 
@@ -1066,10 +1074,10 @@ namespace Alnotor.Compact.Core.Zebra
             {
                 SetState(RfidReaderState.Ready);
             }
-            sessionTags.Clear();
             keyDowned = false;
             lock (lockReadStop)
             {
+                sessionTags.Clear();
                 StopScan2(isInventoryScan);
                 stopingReading = false;
             }
@@ -1165,6 +1173,7 @@ namespace Alnotor.Compact.Core.Zebra
             if (state == RfidReaderState.Writing)
                 return;
 
+            writeCanceled = false;
             SetState(RfidReaderState.Writing);
             cmdWrite.DataBind();
             var command = new LLRP.Command(cmdWrite);
@@ -1305,7 +1314,6 @@ namespace Alnotor.Compact.Core.Zebra
                 do
                 {
                     tagLockedError = false;
-                    writeCanceled = false;
                     var locks = new Dictionary<RfidBankId, LOCK_PRIVILEGE>();
                     bool res1 = false;
                     bool first = true;
@@ -1431,9 +1439,6 @@ namespace Alnotor.Compact.Core.Zebra
                             lockParams.SetLockPrivilege(fldName, item.Value);
                         }
 
-                        writeEvent.Reset();
-                        isWriteProcess = true;
-                        writeAccessDone = false;
                         try
                         {
                             reader.Actions.TagAccess.StopAccess();
@@ -1441,6 +1446,9 @@ namespace Alnotor.Compact.Core.Zebra
                         catch (Exception)
                         { }
                         Thread.Sleep(150);
+                        writeEvent.Reset();
+                        isWriteProcess = true;
+                        writeAccessDone = false;
                         try
                         {
                             reader.Actions.TagAccess.LockEvent(lockParams, filter, null);
@@ -1470,8 +1478,11 @@ namespace Alnotor.Compact.Core.Zebra
                 // This runs on every exit path so that later read events are not treated as write
                 // results.
                 isWriteProcess = false;
-                writeEvent.Dispose();
-                writeEvent = null;
+                lock (readobj)
+                {
+                    writeEvent.Dispose();
+                    writeEvent = null;
+                }
             }
             return res;
         }

@@ -10,6 +10,7 @@
 //   GET /docs/PID?id=A,B           those documents; DELETE /docs/PID?id=A,B removes them
 //   GET /info                      the devices waiting; POST /info answers one (it waits no more)
 // Errors are JSON {"error", "description", "message"}, as the client's ErrorInfo reads them.
+// A request body sent with "Content-Encoding: gzip" is decompressed.
 // Input: the JSON file that the environment variable FRONTOL_CLOUD names:
 //   {"login": "...", "password": "...", "profiles": {"PID": [items]}, "devices": [{"code", ...}]}
 // Without it no login is known. The file is read again when FRONTOL_CLOUD names another file;
@@ -17,6 +18,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -50,7 +52,8 @@ namespace Servers
 			var m = Route.Match(ctx.Request.Url.AbsolutePath);
 			if (!m.Success)
 				return false;
-			string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+			var stream = ctx.Request.HasEntityBody && ctx.Request.Headers["Content-Encoding"] == "gzip" ? new GZipStream(ctx.Request.InputStream, CompressionMode.Decompress) : ctx.Request.InputStream;
+			string body = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
 			lock (Sync)
 			{
 				Load();

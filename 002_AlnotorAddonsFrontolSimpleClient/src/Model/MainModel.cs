@@ -241,7 +241,7 @@ namespace Alnotor.Addons.FrontolSimpleClient.Model
         public string Product { get; set; }
 
         [DataMember(Name = "quantity")]
-        public int? Quantity { get; set; }
+        public decimal? Quantity { get; set; }
 
         [DataMember(Name = "rate")]
         public decimal? Rate { get; set; }

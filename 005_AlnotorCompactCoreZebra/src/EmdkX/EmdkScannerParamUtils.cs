@@ -492,7 +492,14 @@ namespace Alnotor.Compact.Core.Zebra.EmdkX
                 pi.SetValue(obj, (value as Java.Lang.Boolean).BooleanValue());
                 return;
             }
-            // Other values, such as ints, are assigned exactly as they come from settings.All.
+            // A stored int comes back the same way, as Java.Lang.Integer, and is unwrapped for
+            // the .NET int property.
+            if (value is Java.Lang.Integer)
+            {
+                pi.SetValue(obj, (value as Java.Lang.Integer).IntValue());
+                return;
+            }
+            // Other values are assigned exactly as they come from settings.All.
             pi.SetValue(obj, value);
             return;
         }
