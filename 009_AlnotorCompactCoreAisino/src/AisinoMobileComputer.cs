@@ -14,7 +14,7 @@ namespace Alnotor.Compact.Core.Aisino
         /// </summary>
         float[] _fonts = new float[] { 14f, 15f, 18f, 18f };
 
-        private CashRegisterDeviceView _dw;
+        private CashRegisterDeviceView _builtInCashRegisterDeviceView;
         private Alnotor.Warehouse.Compact.CashRegister _builtInCashRegister;
 
         protected override string GetManufacturer()
@@ -41,13 +41,13 @@ namespace Alnotor.Compact.Core.Aisino
         /// </summary>
         public override CashRegisterDeviceView GetBuiltInCashRegisterDeviceView()
         {
-            if (_dw == null)
-                _dw = new CashRegisterDeviceView()
+            if (_builtInCashRegisterDeviceView == null)
+                _builtInCashRegisterDeviceView = new CashRegisterDeviceView()
                 {
                     Name = "Aisino A90",
                     IsBuiltIn = true
                 };
-            return _dw;
+            return _builtInCashRegisterDeviceView;
         }
 
         /// <summary>
