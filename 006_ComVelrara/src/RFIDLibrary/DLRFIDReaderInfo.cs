@@ -51,7 +51,7 @@ namespace Com.Velrara.RFIDLibrary {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {
 				JValue* __args = stackalloc JValue [2];
-				*__args = new JValue (native_p0);
+				__args [0] = new JValue (native_p0);
 				__args [1] = new JValue (native_p1);
 				// A managed subclass needs an instance of its own Java type, so the constructor is
 				// found through the subclass rather than through class_ref.
