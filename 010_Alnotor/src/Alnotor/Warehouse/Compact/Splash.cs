@@ -41,7 +41,7 @@ namespace Alnotor.Warehouse.Compact
 		public override void OnDetachedFromWindow()
 		{
 			base.OnDetachedFromWindow();
-			if ((int)Build.VERSION.SdkInt >= 19)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
 			{
 				if (oldFlagsSustemUI != -1)
 				{
@@ -53,7 +53,7 @@ namespace Alnotor.Warehouse.Compact
 		public override void OnAttachedToWindow()
 		{
 			base.OnAttachedToWindow();
-			if ((int)Build.VERSION.SdkInt >= 19)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
 			{
 				try
 				{
