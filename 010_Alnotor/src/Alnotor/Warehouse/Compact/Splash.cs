@@ -37,15 +37,15 @@ namespace Alnotor.Warehouse.Compact
 			}
 		}
 
-		int oldFlagsSustemUI = -1;
+		int oldFlagsSystemUI = -1;
 		public override void OnDetachedFromWindow()
 		{
 			base.OnDetachedFromWindow();
 			if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
 			{
-				if (oldFlagsSustemUI != -1)
+				if (oldFlagsSystemUI != -1)
 				{
-					Window.DecorView.SystemUiVisibility = (StatusBarVisibility)oldFlagsSustemUI;
+					Window.DecorView.SystemUiVisibility = (StatusBarVisibility)oldFlagsSystemUI;
 				}
 			}
 		}
@@ -61,7 +61,7 @@ namespace Alnotor.Warehouse.Compact
 					// owner's state onto this window. If the cast or lookup throws, the -1 stays
 					// and nothing is restored later.
 					var flags = (int)((Android.App.Activity)Alnotor.CompactForms.FormStack.OwnerForm).Window.DecorView.SystemUiVisibility;
-					oldFlagsSustemUI = flags;
+					oldFlagsSystemUI = flags;
 					#pragma warning disable 612, 618
 					// ImmersiveSticky only has effect together with HideNavigation and/or
 					// Fullscreen, so these flags are combined.
