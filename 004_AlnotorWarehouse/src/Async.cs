@@ -42,10 +42,10 @@ namespace Alnotor.Warehouse
                 // The cast relies on the result coming from a delegate BeginInvoke; any other
                 // IAsyncResult makes this a null reference, which lands in the catch and stores
                 // null.
-                SmartelMeasurerCargoDevice.MeasureCaller measurerDevice =
+                SmartelMeasurerCargoDevice.MeasureCaller measureCaller =
                     (ar as System.Runtime.Remoting.Messaging.AsyncResult).AsyncDelegate as SmartelMeasurerCargoDevice.MeasureCaller;
 
-                IMeasureCargoResult result = measurerDevice.EndInvoke(ar);
+                IMeasureCargoResult result = measureCaller.EndInvoke(ar);
 
                 // The session variable receives the measurement only when the callback fires, so
                 // readers of strVariable see its previous value until then and null after a
@@ -73,12 +73,12 @@ namespace Alnotor.Warehouse
             string strVariable = ar.AsyncState as string;
             try
             {
-                PictureCysano.GetPictureCaller pictureDevice =
+                PictureCysano.GetPictureCaller getPictureCaller =
                     (ar as System.Runtime.Remoting.Messaging.AsyncResult).AsyncDelegate as PictureCysano.GetPictureCaller;
 
                 // EndInvoke rethrows any exception raised during capture, so a camera failure ends
                 // in the catch below.
-                Picture result = pictureDevice.EndInvoke(ar);
+                Picture result = getPictureCaller.EndInvoke(ar);
 
                 ActionSession.ActiveSession[strVariable] = result;
             }
