@@ -225,14 +225,14 @@ namespace Alnotor.Warehouse
                 }
             string strData = JsonConvert.SerializeXNode(XDocument.Parse(doc.OuterXml).Root, Newtonsoft.Json.Formatting.None);
             // Gzip then Base64 keeps the payload as plain ASCII text suitable for QR blocks.
-            string strData2 = Convert.ToBase64String(GzipCompress(ENCODING_1251.GetBytes(strData)));
+            string strBase64 = Convert.ToBase64String(GzipCompress(ENCODING_1251.GetBytes(strData)));
 
-            int nBlocks = GetBlocksCount(strData2.Length, nBlockLength);
+            int nBlocks = GetBlocksCount(strBase64.Length, nBlockLength);
 
             StringCollection collection = new StringCollection();
             StringBuilder sb = new StringBuilder(nBlockLength);
             int nPos = 0;
-            int nHeaderLength;
+            int nPartLength;
             for (int i = 0; i < nBlocks; i++)
             {
                 sb.Length = 0;
@@ -240,11 +240,11 @@ namespace Alnotor.Warehouse
                 sb.Append(strHeader);
                 // Each block holds nBlockLength characters including its header; the last block
                 // takes only what is left.
-                nHeaderLength = nBlockLength - strHeader.Length;
-                if (nPos + nHeaderLength > strData2.Length)
-                    nHeaderLength = strData2.Length - nPos;
-                sb.Append(strData2.Substring(nPos, nHeaderLength));
-                nPos += nHeaderLength;
+                nPartLength = nBlockLength - strHeader.Length;
+                if (nPos + nPartLength > strBase64.Length)
+                    nPartLength = strBase64.Length - nPos;
+                sb.Append(strBase64.Substring(nPos, nPartLength));
+                nPos += nPartLength;
 
                 collection.Add(sb.ToString());
             }
