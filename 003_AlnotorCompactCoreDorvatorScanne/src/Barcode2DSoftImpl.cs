@@ -114,7 +114,7 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 		}
 		protected override void OnGlobalKeyDown(object sender, View.KeyEventArgs e)
 		{
-			if (IsTriggerKey((Keycode)e.KeyCode))
+			if (IsTriggerKey(e.KeyCode))
 			{
 				// Key repeat while the trigger is held does not restart the scan, and nothing
 				// starts while scanning is turned off.
@@ -131,7 +131,7 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 
 		protected override void OnGlobalKeyUp(object sender, View.KeyEventArgs e)
 		{
-			if (IsTriggerKey((Keycode)e.KeyCode))
+			if (IsTriggerKey(e.KeyCode))
 			{
 				if (_scanner != null)
 					_scanner.StopScan();

@@ -78,7 +78,7 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 
 		protected override void OnGlobalKeyDown(object sender, View.KeyEventArgs e)
 		{
-			if (IsTriggerKey((Keycode)e.KeyCode))
+			if (IsTriggerKey(e.KeyCode))
 			{
 				// Trigger keys are consumed and never reach the base handler.
 				e.Handled = true;
@@ -97,7 +97,7 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 
 		protected override void OnGlobalKeyUp(object sender, View.KeyEventArgs e)
 		{
-			if (IsTriggerKey((Keycode)e.KeyCode))
+			if (IsTriggerKey(e.KeyCode))
 			{
 				e.Handled = true;
 				_isKeyDown = false;
