@@ -233,8 +233,8 @@ namespace Alnotor.Compact.Core.Dorvator.ScannerImpl
 			var prefs = PreferenceManager.GetDefaultSharedPreferences(_context);
 			// The flag is stored as the string "false" after the first run; any other value,
 			// including a missing key, runs the setup again.
-			var notFirstRun = prefs.GetString("firstrun", "");
-			if (notFirstRun == "false")
+			var firstRun = prefs.GetString("firstrun", "");
+			if (firstRun == "false")
 				return;
 			EnableSupplental();
 			EnableGS1128Expanded();
