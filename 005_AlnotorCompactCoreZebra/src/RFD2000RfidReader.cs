@@ -1177,21 +1177,21 @@ namespace Alnotor.Compact.Core.Zebra
             SetState(RfidReaderState.Writing);
             cmdWrite.DataBind();
             var command = new LLRP.Command(cmdWrite);
-            bool write1 = false;
-            int gg = 0;
+            bool writeLock = false;
+            int writesWithData = 0;
             bool writeTid = false;
             foreach (var item in command.Writes)
             {
                 if (item.Data != null && item.Data.Length > 0)
                 {
-                    gg++;
+                    writesWithData++;
                     // A lock is allowed only when IsOnlyTID agrees. Otherwise an exception is
                     // thrown after the state has already changed to Writing.
-                    write1 |= item.Lock == LockPayload.WriteLock;
+                    writeLock |= item.Lock == LockPayload.WriteLock;
                     writeTid |= item.Lock == LockPayload.PermaLockView;
                 }
             }
-            if (write1)
+            if (writeLock)
             {
                 if (!IsOnlyTID())
                 {
