@@ -630,7 +630,7 @@ namespace Alnotor.Compact.Core.Zebra
                             max = atnConfig.TransmitPowerIndex;
                             break;
                         }
-                        res = (uint)((float)max / coeff);
+                        res = (uint)(max / coeff);
                         if (res > 100)
                         {
                             res = 100;
@@ -663,7 +663,7 @@ namespace Alnotor.Compact.Core.Zebra
                         // 50% with 301 levels gives index 150.
                         var maxValue = (short)(powerArray.Length - 1);
                         var coeff = maxValue / (float)100;
-                        short newvalue = (short)(((float)value) * coeff);
+                        short newvalue = (short)(value * coeff);
                         if (newvalue > maxValue)
                         {
                             newvalue = maxValue;
