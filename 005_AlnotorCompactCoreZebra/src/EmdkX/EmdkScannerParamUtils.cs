@@ -168,12 +168,12 @@ namespace Alnotor.Compact.Core.Zebra.EmdkX
                 var decoder = pi.GetValue(cfg.DecoderParams) as ScannerConfig.DecoderParameters.BaseDecoder;
                 if (decoder == null)
                     continue;
-                var decoderNameT = GetDecoderPrintableName(decoder);
+                var decoderName = GetDecoderPrintableName(decoder);
                 // This is a substring test on the screen key. The first decoder, in reflection
                 // order, whose printable name appears anywhere in the key is used. A name
                 // contained in another decoder's name can therefore match a different decoder's
                 // screen. If no decoder matches, the fragment's screen is left unchanged.
-                if (!s.Contains(decoderNameT))
+                if (!s.Contains(decoderName))
                     continue;
                 parentFragment.PreferenceScreen = CreateCustomDecoderPreferenceScreen(decoder, wrappedContext, 
                     parentFragment.PreferenceManager);
