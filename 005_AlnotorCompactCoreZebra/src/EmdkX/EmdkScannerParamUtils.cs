@@ -307,8 +307,7 @@ namespace Alnotor.Compact.Core.Zebra.EmdkX
         {
             var outValue = new TypedValue();
             prefFragment.Context.Theme.ResolveAttribute(Resource.Attribute.preferenceTheme, outValue, true);
-            ContextThemeWrapper wrappedContext = new ContextThemeWrapper(prefFragment.Context, outValue.ResourceId);
-            return wrappedContext;
+            return new ContextThemeWrapper(prefFragment.Context, outValue.ResourceId);
         }
 
         private void AddDecoderEnablePreferenceToScreen(ContextThemeWrapper ctw, PreferenceScreen screen, ScannerConfig cfg)
@@ -641,14 +640,12 @@ namespace Alnotor.Compact.Core.Zebra.EmdkX
 
         internal string GetDecoderEnableKey(ScannerConfig.DecoderParameters.BaseDecoder decoder)
         {
-            var result = GetDecoderPrintableName(decoder);
-            return DECODERS_PREFIX + result + "_enabled";
+            return DECODERS_PREFIX + GetDecoderPrintableName(decoder) + "_enabled";
         }
 
         static string GetDecoderCustomScreenKey(ScannerConfig.DecoderParameters.BaseDecoder decoder)
         {
-            var result = GetDecoderPrintableName(decoder);
-            return DECODERS_PREFIX + result + "_screen";
+            return DECODERS_PREFIX + GetDecoderPrintableName(decoder) + "_screen";
         }
 
         /// <summary>
