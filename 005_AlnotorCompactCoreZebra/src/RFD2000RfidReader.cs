@@ -630,7 +630,7 @@ namespace Alnotor.Compact.Core.Zebra
                             max = atnConfig.TransmitPowerIndex;
                             break;
                         }
-                        res = (uint)((float)max / coeff);
+                        res = (uint)(max / coeff);
                         if (res > 100)
                         {
                             res = 100;
@@ -663,7 +663,7 @@ namespace Alnotor.Compact.Core.Zebra
                         // 50% with 301 levels gives index 150.
                         var maxValue = (short)(powerArray.Length - 1);
                         var coeff = maxValue / (float)100;
-                        short newvalue = (short)(((float)value) * coeff);
+                        short newvalue = (short)(value * coeff);
                         if (newvalue > maxValue)
                         {
                             newvalue = maxValue;
@@ -1177,21 +1177,21 @@ namespace Alnotor.Compact.Core.Zebra
             SetState(RfidReaderState.Writing);
             cmdWrite.DataBind();
             var command = new LLRP.Command(cmdWrite);
-            bool write1 = false;
-            int gg = 0;
+            bool writeLock = false;
+            int writesWithData = 0;
             bool writeTid = false;
             foreach (var item in command.Writes)
             {
                 if (item.Data != null && item.Data.Length > 0)
                 {
-                    gg++;
+                    writesWithData++;
                     // A lock is allowed only when IsOnlyTID agrees. Otherwise an exception is
                     // thrown after the state has already changed to Writing.
-                    write1 |= item.Lock == LockPayload.WriteLock;
+                    writeLock |= item.Lock == LockPayload.WriteLock;
                     writeTid |= item.Lock == LockPayload.PermaLockView;
                 }
             }
-            if (write1)
+            if (writeLock)
             {
                 if (!IsOnlyTID())
                 {
