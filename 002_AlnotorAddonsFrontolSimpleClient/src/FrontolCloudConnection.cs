@@ -89,10 +89,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
         /// <returns></returns>
         public List<ConfigStatus> GetConfigurationStatus(int timeout = 0)
         {
-            var result = Invoke<List<ConfigStatus>>(
+            return Invoke<List<ConfigStatus>>(
                 CombineUri("/status"), GzipEnabled, true, "GET", null, timeout);
-
-            return result;
         }
 
         /// <summary>
@@ -111,8 +109,7 @@ namespace Alnotor.Addons.FrontolSimpleClient
         /// <returns></returns>
         public Config GetConfiguration(string pid)
         {
-            var config = Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "GET");
-            return config;
+            return Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "GET");
         }
 
         /// <summary>
@@ -428,12 +425,11 @@ namespace Alnotor.Addons.FrontolSimpleClient
             var type = typeof(T);
             if (type == typeof(TokenInfo))
             {
-                var str = data;
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(data))
                 {
                     var obj = new T();
                     var tokenInfo = obj as TokenInfo;
-                    tokenInfo.Token = str;
+                    tokenInfo.Token = data;
                     return obj;
                 }
             }
