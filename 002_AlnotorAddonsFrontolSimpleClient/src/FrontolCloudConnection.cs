@@ -123,12 +123,12 @@ namespace Alnotor.Addons.FrontolSimpleClient
             // Settings goes last as a single element. Partners are not sent, although
             // ConfigConverter reads them back.
             var all = new List<IConfigItem>();
-            all.AddRange(config.Groups.Select(g => g as IConfigItem));
-            all.AddRange(config.Products.Select(g => g as IConfigItem));
-            all.AddRange(config.Barcodes.Select(g => g as IConfigItem));
-            all.AddRange(config.Payments.Select(g => g as IConfigItem));
-            all.AddRange(config.Cards.Select(g => g as IConfigItem));
-            all.AddRange(config.Users.Select(g => g as IConfigItem));
+            all.AddRange(config.Groups);
+            all.AddRange(config.Products);
+            all.AddRange(config.Barcodes);
+            all.AddRange(config.Payments);
+            all.AddRange(config.Cards);
+            all.AddRange(config.Users);
             all.Add(config.Settings);
 
             Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "POST",
