@@ -233,13 +233,13 @@ namespace Alnotor.Addons.FrontolSimpleClient
             var partnerTable = Environment.Tables.FindByName(@"Поставщик");
             if (partnerTable != null)
             {
-                DocumentTable someTable = null;
+                DocumentTable partnerDocumentTable = null;
                 RowCollection collection = null;
                 if (!partnerTable.IsSQLTable)
                 {
-                    someTable = TableStorage.GetDocumentTable(@"Поставщик");
-                    if (someTable != null)
-                        collection = someTable.Rows;
+                    partnerDocumentTable = TableStorage.GetDocumentTable(@"Поставщик");
+                    if (partnerDocumentTable != null)
+                        collection = partnerDocumentTable.Rows;
                 }
                 else
                 {
@@ -269,7 +269,7 @@ namespace Alnotor.Addons.FrontolSimpleClient
                         row.Fields["ИНН"] = p.Tin?.Trim().Trim(new char[] { '\t' });
                     }
                     if (!partnerTable.IsSQLTable)
-                        TableStorage.Persist(someTable);
+                        TableStorage.Persist(partnerDocumentTable);
                     else
                     {
                         string storedFilePath = Path.Combine(Path.Combine(PathConfiguration.DocumentsPath, "Tables"),
