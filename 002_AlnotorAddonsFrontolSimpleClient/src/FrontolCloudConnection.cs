@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Alnotor.Addons.FrontolSimpleClient.Model.Configuration;
 using Alnotor.Warehouse;
-using System.Linq;
 using System.Text;
 using Log = Alnotor.Warehouse.Compact.Log;
 using Document = Alnotor.Addons.FrontolSimpleClient.Model.Document;
