@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Alnotor.Addons.FrontolSimpleClient.Model.Configuration;
 using Alnotor.Warehouse;
-using System.Linq;
 using System.Text;
 using Log = Alnotor.Warehouse.Compact.Log;
 using Document = Alnotor.Addons.FrontolSimpleClient.Model.Document;
@@ -89,10 +88,8 @@ namespace Alnotor.Addons.FrontolSimpleClient
         /// <returns></returns>
         public List<ConfigStatus> GetConfigurationStatus(int timeout = 0)
         {
-            var result = Invoke<List<ConfigStatus>>(
+            return Invoke<List<ConfigStatus>>(
                 CombineUri("/status"), GzipEnabled, true, "GET", null, timeout);
-
-            return result;
         }
 
         /// <summary>
@@ -111,8 +108,7 @@ namespace Alnotor.Addons.FrontolSimpleClient
         /// <returns></returns>
         public Config GetConfiguration(string pid)
         {
-            var config = Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "GET");
-            return config;
+            return Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "GET");
         }
 
         /// <summary>
@@ -126,12 +122,12 @@ namespace Alnotor.Addons.FrontolSimpleClient
             // Settings goes last as a single element. Partners are not sent, although
             // ConfigConverter reads them back.
             var all = new List<IConfigItem>();
-            all.AddRange(config.Groups.Select(g => g as IConfigItem));
-            all.AddRange(config.Products.Select(g => g as IConfigItem));
-            all.AddRange(config.Barcodes.Select(g => g as IConfigItem));
-            all.AddRange(config.Payments.Select(g => g as IConfigItem));
-            all.AddRange(config.Cards.Select(g => g as IConfigItem));
-            all.AddRange(config.Users.Select(g => g as IConfigItem));
+            all.AddRange(config.Groups);
+            all.AddRange(config.Products);
+            all.AddRange(config.Barcodes);
+            all.AddRange(config.Payments);
+            all.AddRange(config.Cards);
+            all.AddRange(config.Users);
             all.Add(config.Settings);
 
             Invoke<Config>(CombineUri("/stuff/" + pid), GzipEnabled, true, "POST",
@@ -428,12 +424,11 @@ namespace Alnotor.Addons.FrontolSimpleClient
             var type = typeof(T);
             if (type == typeof(TokenInfo))
             {
-                var str = data;
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(data))
                 {
                     var obj = new T();
                     var tokenInfo = obj as TokenInfo;
-                    tokenInfo.Token = str;
+                    tokenInfo.Token = data;
                     return obj;
                 }
             }
